@@ -61,9 +61,11 @@ namespace ShellPreview
         /// </summary>
         private static bool Handles(Type handler, string ext)
         {
-            return handler.GetCustomAttributes(typeof(COMServerAssociationAttribute), false)
+            bool registered = handler.GetCustomAttributes(typeof(COMServerAssociationAttribute), false)
                 .Cast<COMServerAssociationAttribute>()
                 .Any(a => a.Associations.Any(x => x.Equals(ext, StringComparison.OrdinalIgnoreCase)));
+            if (!registered) Console.WriteLine(handler.Name + " is not registered for " + ext);
+            return registered;
         }
     }
 }
