@@ -84,13 +84,14 @@ public class HandlerTests
     }
 
     [Fact]
-    public void InfoTipOfDst()
+    public void InfoTipOfDstAndDsz()
     {
         string path = Write(Join(new[] { Header512(), TapBody() }), ".DST");
 
         Assert.Equal(string.Format(
             "[ {0} ]{1}Stitch count  : 8{1}Color change  : 1{1}Design width  : 10.0 mm{1}Design height : 12.0 mm{1}",
             Path.GetFileName(path), Environment.NewLine), InfoTip(path));
+        Assert.Contains("Design width  : 2.5 mm", InfoTip(Write(Join(new[] { Header512(), Dsz(25, 5), Dsz(0, 0, 0x9B) }), ".DSZ")));
     }
 
     [Fact]
