@@ -1,0 +1,43 @@
+using System.Threading;
+using System.Threading.Tasks;
+using LivetPMS.ViewModels;
+
+namespace LivetPMS.Models
+{
+    /// <summary>
+    /// The TCP server the machines connect to. Filled by the issue «Machines on the network».
+    /// </summary>
+    public class Server
+    {
+        public Server(MainVM mainVM)
+        {
+        }
+
+        public Task ServerStart()
+        {
+            return Task.CompletedTask;
+        }
+
+        public void ServerClosed()
+        {
+        }
+    }
+
+    /// <summary>
+    /// One connected machine. Filled by the issue «Machines on the network».
+    /// </summary>
+    public class ClientTcpIp
+    {
+        public long ID { get; }
+
+        public Thread myThread { get; }
+
+        public void ForceBlocking()
+        {
+        }
+
+        public void SendCancelDesign(WorkInstruction wi)
+        {
+        }
+    }
+}
