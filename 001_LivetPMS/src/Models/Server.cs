@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using LivetPMS.ViewModels;
@@ -37,6 +38,14 @@ namespace LivetPMS.Models
         }
 
         public void SendCancelDesign(WorkInstruction wi)
+        {
+        }
+
+        /// <summary>
+        /// Sends the four database lists to the machine, reporting progress in its EmbMachine's
+        /// FunctionSendDataBase and FunctionSendDataBaseStatus.
+        /// </summary>
+        public void SendDataBase(IEnumerable<ThreadData> threads, IEnumerable<FrameData> frames, IEnumerable<Fabric> fabrics, IEnumerable<SubMaterial> subMaterials)
         {
         }
     }
