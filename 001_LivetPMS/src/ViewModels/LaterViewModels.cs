@@ -32,14 +32,4 @@ namespace LivetPMS.ViewModels
         {
         }
     }
-
-    /// <summary>
-    /// The other half of ReportVM. Filled by the issue «Reports».
-    /// </summary>
-    public partial class ReportVM
-    {
-        public void excel_OutPutEx(string fileName)
-        {
-        }
-    }
 }

@@ -32,13 +32,6 @@ namespace LivetPMS.Views
         public FrameworkElement MainWorkInstructionListControlView;
     }
 
-    /// <summary>Report window. Filled by the issue «Reports».</summary>
-    public class frmReport : MetroWindow
-    {
-        public FrameworkElement ChartWorkInstructionRate;
-        public Flyout MahAppFlyout;
-    }
-
     /// <summary>Sub-material dialog. Filled by the issue «The database screen».</summary>
     public class frmSendDB_SubMaterialDialog : Window
     {
