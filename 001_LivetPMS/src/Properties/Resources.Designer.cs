@@ -1223,6 +1223,12 @@ namespace LivetPMS.Properties {
             }
         }
         
+        public static string MenuItem_AccentStyle {
+            get {
+                return ResourceManager.GetString("MenuItem_AccentStyle", resourceCulture);
+            }
+        }
+        
         public static string MenuItem_AscendingOrder {
             get {
                 return ResourceManager.GetString("MenuItem_AscendingOrder", resourceCulture);
@@ -1283,6 +1289,12 @@ namespace LivetPMS.Properties {
             }
         }
         
+        public static string MenuItem_EditWorkInstruction {
+            get {
+                return ResourceManager.GetString("MenuItem_EditWorkInstruction", resourceCulture);
+            }
+        }
+        
         public static string MenuItem_EmphasisDrawingDesign {
             get {
                 return ResourceManager.GetString("MenuItem_EmphasisDrawingDesign", resourceCulture);
@@ -1292,6 +1304,12 @@ namespace LivetPMS.Properties {
         public static string MenuItem_Execution {
             get {
                 return ResourceManager.GetString("MenuItem_Execution", resourceCulture);
+            }
+        }
+        
+        public static string MenuItem_Exit {
+            get {
+                return ResourceManager.GetString("MenuItem_Exit", resourceCulture);
             }
         }
         
@@ -1370,6 +1388,12 @@ namespace LivetPMS.Properties {
         public static string MenuItem_Save {
             get {
                 return ResourceManager.GetString("MenuItem_Save", resourceCulture);
+            }
+        }
+        
+        public static string MenuItem_SettingPanel {
+            get {
+                return ResourceManager.GetString("MenuItem_SettingPanel", resourceCulture);
             }
         }
         
