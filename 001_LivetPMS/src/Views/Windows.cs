@@ -39,22 +39,6 @@ namespace LivetPMS.Views
         public Flyout MahAppFlyout;
     }
 
-    /// <summary>Sub-material dialog. Filled by the issue «The database screen».</summary>
-    public class frmSendDB_SubMaterialDialog : Window
-    {
-        public ComboBox cmbBoxSubMaterial;
-    }
-
-    /// <summary>Thread colour dialog. Filled by the issue «The database screen».</summary>
-    public class frmSendDB_ThreadColorEditDialog : Window
-    {
-        public ComboBox cbThreadList;
-        public TabControl tabControl;
-        public TextBox tbBarcode;
-        public Button btnOriginalOk;
-        public Button btnMakerOk;
-    }
-
     /// <summary>Work-instruction dialog. Filled by the issue «Work instructions and designs».</summary>
     public class frmWorkInstructionEdit : Window
     {
@@ -62,11 +46,6 @@ namespace LivetPMS.Views
 
     /// <summary>Design editor window. Filled by the issue «Work instructions and designs».</summary>
     public class frmDesignEdit : MetroWindow
-    {
-    }
-
-    /// <summary>Database window. Filled by the issue «The database screen».</summary>
-    public class frmSendDataBase : MetroWindow
     {
     }
 }
