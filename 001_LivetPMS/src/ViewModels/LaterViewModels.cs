@@ -23,13 +23,4 @@ namespace LivetPMS.ViewModels
         }
     }
 
-    /// <summary>
-    /// Database screen. Filled by the issue «The database screen».
-    /// </summary>
-    public class SendDataBaseVM : ViewModel
-    {
-        public SendDataBaseVM(MainVM mainVM)
-        {
-        }
-    }
 }
