@@ -1007,6 +1007,12 @@ namespace LivetPMS.Properties {
             }
         }
         
+        public static string Hp1FileFilter {
+            get {
+                return ResourceManager.GetString("Hp1FileFilter", resourceCulture);
+            }
+        }
+        
         public static string Label_Height {
             get {
                 return ResourceManager.GetString("Label_Height", resourceCulture);

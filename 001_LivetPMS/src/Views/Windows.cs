@@ -55,16 +55,6 @@ namespace LivetPMS.Views
         public Button btnMakerOk;
     }
 
-    /// <summary>Work-instruction dialog. Filled by the issue «Work instructions and designs».</summary>
-    public class frmWorkInstructionEdit : Window
-    {
-    }
-
-    /// <summary>Design editor window. Filled by the issue «Work instructions and designs».</summary>
-    public class frmDesignEdit : MetroWindow
-    {
-    }
-
     /// <summary>Database window. Filled by the issue «The database screen».</summary>
     public class frmSendDataBase : MetroWindow
     {
