@@ -241,8 +241,9 @@ namespace LivetPMS.ViewModels
             FormTitle = Resources.ThreadColorEditDialog_Title;
 
             SelectMaker = 0;
-            // With an empty catalogue there is no name, and the maker list stays empty.
-            MakerThreadDataName = ThreadDataListCmbContent.FirstOrDefault();
+            // This throws if the catalogue is empty, because the combo box list then has no
+            // entries.
+            MakerThreadDataName = ThreadDataListCmbContent[0];
             MakerThreadList = new ObservableCollection<ThreadData>();
             cbUpdate();
             // Only RegisterCode is carried over. The other fields start at their defaults until a
