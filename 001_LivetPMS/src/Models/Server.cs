@@ -1,52 +1,124 @@
-using System.Collections.Generic;
-using System.Threading;
+using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
+using System.Windows.Media;
+using Livet;
+using LivetPMS.Properties;
 using LivetPMS.ViewModels;
 
 namespace LivetPMS.Models
 {
     /// <summary>
-    /// The TCP server the machines connect to. Filled by the issue «Machines on the network».
+    /// The TCP server the machines connect to, on Settings.SettingNetworkPort. Each connection gets
+    /// a ClientTcpIp in MainVM.ThreadClientMachineList, joined here to MainVM's lists, its log and
+    /// the UI dispatcher.
     /// </summary>
     public class Server
     {
+        private readonly MainVM mainVM;
+        private TcpListener listener;
+        private long lastID;
+
         public Server(MainVM mainVM)
         {
-        }
-
-        public Task ServerStart()
-        {
-            return Task.CompletedTask;
-        }
-
-        public void ServerClosed()
-        {
-        }
-    }
-
-    /// <summary>
-    /// One connected machine. Filled by the issue «Machines on the network».
-    /// </summary>
-    public class ClientTcpIp
-    {
-        public long ID { get; }
-
-        public Thread myThread { get; }
-
-        public void ForceBlocking()
-        {
-        }
-
-        public void SendCancelDesign(WorkInstruction wi)
-        {
+            this.mainVM = mainVM;
         }
 
         /// <summary>
-        /// Sends the four database lists to the machine, reporting progress in its EmbMachine's
-        /// FunctionSendDataBase and FunctionSendDataBaseStatus.
+        /// Listens until ServerClosed. Awaited on the UI thread, so each connection is taken on it.
         /// </summary>
-        public void SendDataBase(IEnumerable<ThreadData> threads, IEnumerable<FrameData> frames, IEnumerable<Fabric> fabrics, IEnumerable<SubMaterial> subMaterials)
+        public async Task ServerStart()
         {
+            var own = new TcpListener(IPAddress.Any, Settings.Default.SettingNetworkPort);
+            try
+            {
+                own.Start();
+            }
+            catch (SocketException)
+            {
+                Log(string.Format(Resources.Log_AcceptError, own.LocalEndpoint), true);
+                return;
+            }
+            listener = own;
+            while (listener == own)
+            {
+                TcpClient tcp;
+                try
+                {
+                    tcp = await own.AcceptTcpClientAsync();
+                }
+                catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+                {
+                    if (listener == own)
+                    {
+                        Log(string.Format(Resources.Log_AcceptError, own.LocalEndpoint), true);
+                    }
+                    continue;
+                }
+                string address = tcp.Client.RemoteEndPoint.ToString();
+                Log(string.Format(Resources.Log_AcceptOpen, address), false);
+                ClientTcpIp client = null;
+                client = new ClientTcpIp(++lastID, tcp)
+                {
+                    Machines = mainVM.MainEmbMachineList,
+                    WorkInstructions = mainVM.MainWorkInstructionList,
+                    Threads = mainVM.MainThreadDataList,
+                    Reports = mainVM.MainReportList,
+                    Ticks = mainVM.MainReportMachineTickList,
+                    UserAccounts = mainVM.UserAccountList,
+                    Clients = mainVM.ThreadClientMachineList,
+                    Post = Post,
+                    Log = (text, error) => Post(() => Log(text, error)),
+                    Changed = () => mainVM.ucDirection?.UpdateUserControlGridView(false)
+                };
+                mainVM.ThreadClientMachineList.Add(client);
+                client.myThread.Start();
+                Log(string.Format(Resources.Log_AcceptStart, address), false);
+            }
+        }
+
+        /// <summary>
+        /// Stops listening. The clients are ended by MainVM.
+        /// </summary>
+        public void ServerClosed()
+        {
+            TcpListener own = listener;
+            listener = null;
+            if (own != null)
+            {
+                own.Stop();
+                Log(string.Format(Resources.Log_AcceptEnd, own.LocalEndpoint), false);
+            }
+        }
+
+        /// <summary>
+        /// Queues the action on the UI dispatcher without waiting for it.
+        /// </summary>
+        private static void Post(Action action)
+        {
+            if (DispatcherHelper.UIDispatcher == null)
+            {
+                action();
+            }
+            else
+            {
+                DispatcherHelper.UIDispatcher.BeginInvoke(action);
+            }
+        }
+
+        /// <summary>
+        /// Adds a line to MainVM's log; on the UI thread.
+        /// </summary>
+        private void Log(string text, bool error)
+        {
+            var line = new LogData { LogString = text, LogStatus = error ? 1 : 0 };
+            if (error)
+            {
+                line.Color = Brushes.Red;
+            }
+            mainVM.LogList.Add(line);
+            mainVM.LatestLogger = text;
         }
     }
 }
