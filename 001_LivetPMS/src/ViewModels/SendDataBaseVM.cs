@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Input;
 using Livet;
 using Livet.Commands;
@@ -431,22 +430,11 @@ namespace LivetPMS.ViewModels
 
             // The dialog sets every machine's status to "waiting" before the sends begin.
             var dialog = new SendDB_SendingDialogVM(mainVM);
+            // Each send only queues the lists on the machine's own thread, so it returns at once.
             foreach (var client in mainVM.ThreadClientMachineList.ToList())
             {
-                var machine = mainVM.MainEmbMachineList.FirstOrDefault(x => x.ID == client.ID);
-                if (machine == null)
-                    continue;
-                Task.Run(() =>
-                {
-                    try
-                    {
-                        client.SendDataBase(threads, frames, fabrics, subMaterials);
-                    }
-                    catch (Exception)
-                    {
-                        machine.FunctionSendDataBaseStatus = Resources.SendDB_SendingDialog_StatusError;
-                    }
-                });
+                if (mainVM.MainEmbMachineList.Any(x => x.ID == client.ID))
+                    client.SendDataBase(threads, frames, fabrics, subMaterials);
             }
             Messenger.Raise(new TransitionMessage(dialog, SendingDialogKey));
         }
