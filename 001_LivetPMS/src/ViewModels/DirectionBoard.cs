@@ -178,25 +178,16 @@ namespace LivetPMS.ViewModels
         }
 
         /// <summary>
-        /// The instruction's design as stitches, read once from its hp1 file (header in the first
-        /// 4096 bytes, stitches from byte 69632) and kept in cSth. Null when the file is missing.
+        /// The instruction's design as stitches, read once from its hp1 file and kept in cSth.
+        /// Null when the file is missing or no complete hp1 design.
         /// </summary>
         private static Stitch ReadStitch(WorkInstruction wi)
         {
-            if (wi.cSth != null || !File.Exists(wi.DesignPath))
-                return wi.cSth;
-
-            byte[] bytes = File.ReadAllBytes(wi.DesignPath);
-            Stitch sth = new Stitch();
-            sth.Clean();
-            byte[] header = new byte[4096];
-            Buffer.BlockCopy(bytes, 0, header, 0, header.Length);
-            sth.Hp1HeaderUpdate(header);
-            byte[] design = new byte[bytes.Length - 69632];
-            Buffer.BlockCopy(bytes, 69632, design, 0, design.Length);
-            sth.HoleConversion(design);
-            wi.cSth = sth;
-            return sth;
+            if (wi.cSth == null && File.Exists(wi.DesignPath))
+            {
+                wi.cSth = Hp1File.Read(File.ReadAllBytes(wi.DesignPath));
+            }
+            return wi.cSth;
         }
     }
 }
