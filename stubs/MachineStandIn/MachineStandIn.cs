@@ -270,6 +270,14 @@ namespace MachineStandIn
                             dwStitch = (uint)(step == StepsAPiece ? 0 : stitches * step / StepsAPiece),
                             dwElapsedSecond = (uint)sewing.Elapsed.TotalSeconds
                         }));
+                        if (step == StepsAPiece && achieved < record.sPlanCount)
+                        {
+                            // Between pieces the machine stops while the frame is changed; that is
+                            // when the program may cancel the instruction.
+                            SetStatus(MachineStatusEnum.MACHINE_STOP);
+                            Thread.Sleep(StepMilliseconds);
+                            SetStatus(MachineStatusEnum.MACHINE_DRIVE);
+                        }
                     }
                 }
                 record.sAchievementCount = achieved;

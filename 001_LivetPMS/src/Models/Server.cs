@@ -56,6 +56,12 @@ namespace LivetPMS.Models
                     }
                     continue;
                 }
+                // A connection accepted as the server was being closed is not taken.
+                if (listener != own)
+                {
+                    tcp.Close();
+                    break;
+                }
                 string address = tcp.Client.RemoteEndPoint.ToString();
                 Log(string.Format(Resources.Log_AcceptOpen, address), false);
                 ClientTcpIp client = null;
