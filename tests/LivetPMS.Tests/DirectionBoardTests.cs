@@ -43,7 +43,7 @@ public class DirectionBoardTests
     {
         var machines = new[] { Machine("A", 1), Machine("B", 2) };
         var onA = new WorkInstruction { wiWorkInstructionCode = "Q", wiMachineName = "A", wiSequenceNumber = 1, wiPlanTime = 50 };
-        var onB = new WorkInstruction { wiWorkInstructionCode = "P", wiMachineName = "B", wiPlanTime = 1 };
+        var onB = new WorkInstruction { wiWorkInstructionCode = "P", wiMachineName = "B", wiSequenceNumber = 3, wiPlanTime = 1 };
         var wi = new WorkInstruction { wiWorkInstructionCode = "W", wiPlanCount = 2, DesignPath = WriteHp1() };
         var list = new[] { wi, onB, onA };
         var board = new DirectionBoard();
@@ -65,6 +65,14 @@ public class DirectionBoardTests
         board.Rebuild(machines, list, AdvancesEnum.Thread);
         Assert.Equal(new[] { "A", "B" }, board.Rows.Select(x => x.MachineName));
         Assert.Equal(new[] { onB, wi }, board.Rows[1].WorkInstructionMember);
+
+        // A confirmed instruction dropped on B is numbered after B's last, so a new board built
+        // from the numbers keeps it there.
+        Assert.True(board.Drop(board.Rows[1], onA, machines[1], Frames));
+        Assert.Equal(4u, onA.wiSequenceNumber);
+        var fresh = new DirectionBoard();
+        fresh.Rebuild(machines, list, AdvancesEnum.Thread);
+        Assert.Equal(new[] { onB, onA, wi }, fresh.Rows.Single(x => x.MachineName == "B").WorkInstructionMember);
         File.Delete(wi.DesignPath);
     }
 

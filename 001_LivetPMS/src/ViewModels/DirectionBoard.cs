@@ -101,6 +101,10 @@ namespace LivetPMS.ViewModels
                     Totals(other);
             }
             wi.wiMachineName = row.MachineName;
+            // A confirmed instruction keeps its place after the row's last one when the rows are
+            // rebuilt from the sequence numbers; an unconfirmed one (0) is numbered on confirm.
+            if (wi.wiSequenceNumber != 0)
+                wi.wiSequenceNumber = row.WorkInstructionMember.Select(x => x.wiSequenceNumber).DefaultIfEmpty(0u).Max() + 1;
             Stitch sth = ReadStitch(wi);
             if (sth != null)
                 Calculation.ExpectedTimeMinOutMachine(sth, ref wi, mac, frames);

@@ -151,6 +151,16 @@ namespace LivetPMS.Views
         }
 
         /// <summary>
+        /// The machine of the selected row is the one the machine pane shows. The rows are rebuilt
+        /// on every status update, which clears the selection; the pane keeps its machine then.
+        /// </summary>
+        private void Row_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (mainVM != null && lbDirection.SelectedItem is BindingDirection row)
+                mainVM.MainEmbMachine = DirectionBoard.MachineOf(row, mainVM.MainEmbMachineList);
+        }
+
+        /// <summary>
         /// The dropped instruction joins the row; then the rows are rebuilt, the list saved and
         /// sorted again, as the list does for a drop on it.
         /// </summary>
