@@ -279,8 +279,8 @@ public class Stitch
     }
 
     /// <summary>
-    /// Adds one record, split into moves an sbyte holds; the parts before the last are jumps,
-    /// or stitches when the record is a stitch.
+    /// Adds one record, split into moves an sbyte holds; the parts before the last are jumps, so
+    /// the needle goes down only where the record says.
     /// </summary>
     private static void Add(List<StitchData> list, int x, int y, int func)
     {
@@ -291,7 +291,7 @@ public class Stitch
         {
             int dx = parts == 0 ? 0 : x * k / parts - x * (k - 1) / parts;
             int dy = parts == 0 ? 0 : y * k / parts - y * (k - 1) / parts;
-            int f = k < parts && func != FUNC_STITCH ? FUNC_JUMP : func;
+            int f = k < parts ? FUNC_JUMP : func;
             list.Add(new StitchData { Xdata = (sbyte)dx, Ydata = (sbyte)dy, Func = f });
         }
         if (trim)

@@ -88,8 +88,8 @@ public class Hp1FileTests
     [Fact]
     public void LongMovesAreSplitAndAnEndIsAdded()
     {
-        // A DSZ design has no end record, and Stitch splits its 250 move into two of 125,
-        // each beyond what a code-1 record holds.
+        // A DSZ design has no end record, and Stitch splits its 250 stitch into a jump and a
+        // stitch of 125, each beyond what a code-1 record holds: only the last part is a stitch.
         Stitch design = Decode(Join(new[] { Dsz(250, -250), Dsz(0, 0, 0x83), Dsz(-10, 0, 0x81) }));
         var blank = new Stitch();
         blank.Hp1HeaderUpdate(new byte[Hp1File.HeaderSize]);
@@ -99,7 +99,7 @@ public class Hp1FileTests
         Assert.Equal(250, read.DesignWidth);
         Assert.Equal(250, read.DesignHeight);
         Assert.Equal(1, read.ColorChange);
-        Assert.Equal(new[] { 0, 0, 0, 0, 64, 16, 15 }, read.StitchDataList.Select(s => s.Func));
+        Assert.Equal(new[] { 16, 16, 16, 0, 64, 16, 15 }, read.StitchDataList.Select(s => s.Func));
     }
 
     [Fact]
@@ -114,5 +114,6 @@ public class Hp1FileTests
         Assert.Equal(new uint[] { 0xFF112233, 0xFF445566, 0 }, sth.ColorList.Take(3));
         Assert.Null(Hp1File.Read(Join(new[] { Header512(), TapBody() })));
         Assert.Null(Hp1File.Read(file.Take(69631).ToArray()));
+        Assert.Null(Hp1File.Read(Hp1(new byte[] { 1, 2, 4 }, 1)));
     }
 }

@@ -27,8 +27,8 @@ public class StitchTests
     public void HoleConversionCountsAndMeasures()
     {
         var sth = new Stitch();
-        // A DSB move of 200 is split in two entries; a trim becomes three jumps; a stop is a
-        // colour change; the end is an entry too.
+        // A DSB stitch of 200 is split in a jump and a stitch; a trim becomes three jumps; a stop
+        // is a colour change; the end is an entry too.
         int result = sth.HoleConversion(Join(new[]
         {
             Dsb(200, -30), Dsb(0, 0, 0xE7), Dsb(-50, 0, 0x81), Dsb(0, 0, 0xE8), Dsb(0, 0, 0xF8)
@@ -39,7 +39,7 @@ public class StitchTests
         Assert.Equal(1, sth.ColorChange);
         Assert.Equal(200, sth.DesignWidth);
         Assert.Equal(30, sth.DesignHeight);
-        Assert.Equal(new[] { 0, 0, 16, 16, 16, 16, 64, 15 }, sth.StitchDataList.Select(s => s.Func));
+        Assert.Equal(new[] { 16, 0, 16, 16, 16, 16, 64, 15 }, sth.StitchDataList.Select(s => s.Func));
         Assert.Equal(new sbyte[] { 100, 100, 0, 0, 0, -50, 0, 0 }, sth.StitchDataList.Select(s => s.Xdata));
     }
 

@@ -64,7 +64,10 @@ namespace LivetPMS.Models
 
             byte[] data = new byte[file.Length - DataOffset];
             Buffer.BlockCopy(file, DataOffset, data, 0, data.Length);
-            sth.HoleConversion(data);
+            if (sth.HoleConversion(data) != 0)
+            {
+                return null;
+            }
 
             List<ThreadBin> threads = Threads(file);
             for (int i = 0; i < threads.Count && i < sth.ColorList.Length; i++)
@@ -170,7 +173,7 @@ namespace LivetPMS.Models
 
         /// <summary>
         /// Adds one move, split over several records where it is beyond ±121: the parts before
-        /// the last are stitches for a stitch and jumps otherwise, as Stitch splits moves.
+        /// the last are jumps, as Stitch splits moves.
         /// </summary>
         private static void AddMove(List<byte> data, int x, int y, byte kind)
         {
@@ -179,7 +182,7 @@ namespace LivetPMS.Models
             {
                 int dx = x * k / parts - x * (k - 1) / parts;
                 int dy = y * k / parts - y * (k - 1) / parts;
-                data.AddRange(TapRecord(dx, dy, k < parts && kind != TapStitch ? TapJump : kind));
+                data.AddRange(TapRecord(dx, dy, k < parts ? TapJump : kind));
             }
         }
 

@@ -115,7 +115,8 @@ namespace LivetPMS.ViewModels
             MirrorButtons = DropDownButtonSettingMirror.Create();
             // The mirror entries are the four rotations, then the same four mirrored.
             SelectedMirror = MirrorButtons[(header.sAngle / 90 % 4 + 4) % 4 + (header.sMirror != 0 ? 4 : 0)];
-            SelectedFrame = Frames.FirstOrDefault(x => x.FrameCode == header.stOrd.byOrderFrame);
+            // The header keeps the frame code to 15 characters and a terminating zero.
+            SelectedFrame = Frames.FirstOrDefault(x => x.FrameCode != null && x.FrameCode.Substring(0, Math.Min(15, x.FrameCode.Length)) == header.stOrd.byOrderFrame);
 
             ThreadBlocks = new List<ThreadBlock>();
             for (int i = 0; i <= design.ColorChange; i++)
