@@ -16,7 +16,7 @@ namespace LivetPMS.Views
 
         /// <summary>
         /// In the main window's flyout, links its SettingVM() with MainVM, both ways, and fills the
-        /// adapter list; in frmSetting the window does its own linking.
+        /// adapter list, and shows the Update button; in frmSetting the window does its own linking.
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
@@ -29,6 +29,7 @@ namespace LivetPMS.Views
             mainVM.LoadedCommand.Execute(this);
             settingVM.LoadedCommand.Execute(mainVM);
             settingVM.Initialize();
+            ConfirmModeUpdateButton.Visibility = Visibility.Visible;
             // LoadedCommand sets IsEditDataBase and IsEditReport without telling the bindings.
             DataContext = null;
             DataContext = settingVM;
