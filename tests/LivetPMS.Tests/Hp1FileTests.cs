@@ -52,8 +52,19 @@ public class Hp1FileTests
         header.bPatternName = "FLOWER";
         header.sRepeat = 3;
         header.sPriority = 1;
-        header.sAngle = 90;
+        header.sAngle = 45;
         header.sMirror = 1;
+        header.sScaleX = 120;
+        header.sScaleY = 80;
+        header.sWidth = 3;
+        header.sOffsetX = -15;
+        header.sOffsetY = 25;
+        header.sFrmoutX = 110;
+        header.sFrmoutY = 140;
+        header.bPieceX = 2;
+        header.bPieceY = 1;
+        header.sSpaceX = 150;
+        header.sSpaceY = 0;
         var threads = new[]
         {
             new ThreadData { RegisterCode = 7, MakerCode = 2, Color = 0xFF102030, ThreadNumber = 700, FreeName = "Red", FactoryCode = "F-7" },
@@ -70,8 +81,14 @@ public class Hp1FileTests
         Assert.Equal("FLOWER", read.Hp1Header.bPatternName);
         Assert.Equal(3, read.Hp1Header.sRepeat);
         Assert.Equal(1, read.Hp1Header.sPriority);
-        Assert.Equal(90, read.Hp1Header.sAngle);
+        Assert.Equal(45, read.Hp1Header.sAngle);
         Assert.Equal(1, read.Hp1Header.sMirror);
+        Assert.Equal(new short[] { 120, 80, 3, -15, 25, 110, 140, 150, 0 }, new[] { read.Hp1Header.sScaleX, read.Hp1Header.sScaleY, read.Hp1Header.sWidth,
+            read.Hp1Header.sOffsetX, read.Hp1Header.sOffsetY, read.Hp1Header.sFrmoutX, read.Hp1Header.sFrmoutY, read.Hp1Header.sSpaceX, read.Hp1Header.sSpaceY });
+        Assert.Equal(new byte[] { 2, 1 }, new[] { read.Hp1Header.bPieceX, read.Hp1Header.bPieceY });
+        // The scale starts the header's settings at 80h; the pieces across sit at A2h.
+        Assert.Equal(120, BitConverter.ToInt16(file, 0x80));
+        Assert.Equal(2, file[0xA2]);
         Assert.Equal(2, read.Hp1Header.sColorVol);
 
         // One 64-byte record a thread at 1000h, then a zero register code ends the list.

@@ -103,10 +103,12 @@ namespace LivetPMS.ViewModels
             if (!isHp1)
             {
                 // A new header is named after the file, as far as its 7 characters go, and sews
-                // the design once.
+                // the design once, at full scale, as one piece.
                 string name = Path.GetFileNameWithoutExtension(path);
                 header.bPatternName = name.Length > 7 ? name.Substring(0, 7) : name;
                 header.sRepeat = 1;
+                header.sScaleX = header.sScaleY = 100;
+                header.bPieceX = header.bPieceY = 1;
             }
 
             PatternName = header.bPatternName;
@@ -115,8 +117,23 @@ namespace LivetPMS.ViewModels
             MirrorButtons = DropDownButtonSettingMirror.Create();
             // The mirror entries are the four rotations, then the same four mirrored.
             SelectedMirror = MirrorButtons[(header.sAngle / 90 % 4 + 4) % 4 + (header.sMirror != 0 ? 4 : 0)];
-            // The header keeps the frame code to 15 characters and a terminating zero.
-            SelectedFrame = Frames.FirstOrDefault(x => x.FrameCode != null && x.FrameCode.Substring(0, Math.Min(15, x.FrameCode.Length)) == header.stOrd.byOrderFrame);
+            // The header keeps the frame code to 15 characters and a terminating zero, so the
+            // frame is the one whose size is also the header's frame out.
+            SelectedFrame = Frames.FirstOrDefault(x => x.FrameCode != null && x.FrameCode.Substring(0, Math.Min(15, x.FrameCode.Length)) == header.stOrd.byOrderFrame
+                && x.FrameSizeX == header.sFrmoutX && x.FrameSizeY == header.sFrmoutY);
+            // The values the mirror box and the frame box set are then the header's own.
+            Angle = header.sAngle;
+            ScaleX = header.sScaleX;
+            ScaleY = header.sScaleY;
+            Width = header.sWidth;
+            FrameOutX = header.sFrmoutX;
+            FrameOutY = header.sFrmoutY;
+            OffsetX = header.sOffsetX;
+            OffsetY = header.sOffsetY;
+            PieceX = header.bPieceX;
+            PieceY = header.bPieceY;
+            SpaceX = header.sSpaceX;
+            SpaceY = header.sSpaceY;
 
             ThreadBlocks = new List<ThreadBlock>();
             for (int i = 0; i <= design.ColorChange; i++)
@@ -184,14 +201,119 @@ namespace LivetPMS.ViewModels
 
         public ObservableCollection<DropDownButtonSrc> MirrorButtons { get; }
 
+        private DropDownButtonSrc _SelectedMirror;
         /// <summary>
-        /// The chosen entry of MirrorButtons; its Id is the SettingMirrorEnum value.
+        /// The chosen entry of MirrorButtons; its Id is the SettingMirrorEnum value. Choosing one
+        /// sets the angle to its rotation.
         /// </summary>
-        public DropDownButtonSrc SelectedMirror { get; set; }
+        public DropDownButtonSrc SelectedMirror
+        {
+            get { return _SelectedMirror; }
+            set
+            {
+                if (_SelectedMirror == value)
+                    return;
+                _SelectedMirror = value;
+                Angle = (short)(value.Id % 4 * 90);
+            }
+        }
+
+        private short _Angle;
+        /// <summary>
+        /// The angle in degrees (sAngle).
+        /// </summary>
+        public short Angle
+        {
+            get { return _Angle; }
+            set
+            {
+                if (_Angle == value)
+                    return;
+                _Angle = value;
+                RaisePropertyChanged("Angle");
+            }
+        }
+
+        /// <summary>
+        /// The scale of the width and of the height in % (sScaleX, sScaleY).
+        /// </summary>
+        public short ScaleX { get; set; }
+
+        public short ScaleY { get; set; }
+
+        /// <summary>
+        /// The stitch width in mm (sWidth).
+        /// </summary>
+        public short Width { get; set; }
 
         public DispatcherCollection<FrameData> Frames => mainVM.MainFrameDataList;
 
-        public FrameData SelectedFrame { get; set; }
+        private FrameData _SelectedFrame;
+        /// <summary>
+        /// The chosen frame; choosing one sets the frame out to its size.
+        /// </summary>
+        public FrameData SelectedFrame
+        {
+            get { return _SelectedFrame; }
+            set
+            {
+                if (_SelectedFrame == value)
+                    return;
+                _SelectedFrame = value;
+                if (value != null)
+                {
+                    FrameOutX = value.FrameSizeX;
+                    FrameOutY = value.FrameSizeY;
+                }
+            }
+        }
+
+        private short _FrameOutX;
+        /// <summary>
+        /// The frame out across and down (sFrmoutX, sFrmoutY).
+        /// </summary>
+        public short FrameOutX
+        {
+            get { return _FrameOutX; }
+            set
+            {
+                if (_FrameOutX == value)
+                    return;
+                _FrameOutX = value;
+                RaisePropertyChanged("FrameOutX");
+            }
+        }
+
+        private short _FrameOutY;
+        public short FrameOutY
+        {
+            get { return _FrameOutY; }
+            set
+            {
+                if (_FrameOutY == value)
+                    return;
+                _FrameOutY = value;
+                RaisePropertyChanged("FrameOutY");
+            }
+        }
+
+        /// <summary>
+        /// The offset across and down (sOffsetX, sOffsetY).
+        /// </summary>
+        public short OffsetX { get; set; }
+
+        public short OffsetY { get; set; }
+
+        /// <summary>
+        /// The pieces across and down (bPieceX, bPieceY) and their spacing (sSpaceX, sSpaceY).
+        /// </summary>
+        public byte PieceX { get; set; }
+
+        public byte PieceY { get; set; }
+
+        public short SpaceX { get; set; }
+
+        public short SpaceY { get; set; }
 
         public List<ThreadBlock> ThreadBlocks { get; }
 
@@ -249,15 +371,25 @@ namespace LivetPMS.ViewModels
             header.bPatternName = PatternName;
             header.sRepeat = Repeat;
             header.sPriority = Priority;
-            header.sAngle = (short)((int)mirror % 4 * 90);
+            header.sAngle = Angle;
             header.sMirror = (short)(mirror >= SettingMirrorEnum.REVERSE ? 1 : 0);
+            header.sScaleX = ScaleX;
+            header.sScaleY = ScaleY;
+            header.sWidth = Width;
+            header.sOffsetX = OffsetX;
+            header.sOffsetY = OffsetY;
+            header.bPieceX = PieceX;
+            header.bPieceY = PieceY;
+            header.sSpaceX = SpaceX;
+            header.sSpaceY = SpaceY;
+            // The frame is recorded by its code and offered by the frame out, its size unless
+            // changed here.
             if (SelectedFrame != null)
             {
-                // The frame is recorded by its code and offered by its size.
                 header.stOrd.byOrderFrame = SelectedFrame.FrameCode;
-                header.sFrmoutX = SelectedFrame.FrameSizeX;
-                header.sFrmoutY = SelectedFrame.FrameSizeY;
             }
+            header.sFrmoutX = FrameOutX;
+            header.sFrmoutY = FrameOutY;
             Hp1File.Save(sfd.FileName, design, header, ThreadBlocks.Select(x => x.Thread).ToList());
             Close();
         }
