@@ -191,6 +191,7 @@ namespace LivetPMS.ViewModels
                     // filters by them.
                     InitializeDateGroup(ViewReportList);
                     CreateViewChartList();
+                    CreateViewChartDateTarget();
                     CreateOxyPlotPie();
                     CreateViewTimeLineList();
                 }));
@@ -919,6 +920,7 @@ namespace LivetPMS.ViewModels
                     }
                 }
                 CreateViewChartList();
+                CreateViewChartDateTarget();
             }
         }
 
@@ -2069,20 +2071,16 @@ namespace LivetPMS.ViewModels
             }
 
             // graph生成
-            var expl = tempViewBindReportList.OrderBy(x => x.Date);
-            double endTime = DateTimeAxis.ToDouble(expl.Max(x => x.Date));
-            double startTime = DateTimeAxis.ToDouble(expl.Min(x => x.Date));
             PlotModel tempModel = new PlotModel
             {
                 Title = "稼働率",
                 Background = OxyColors.White, // whiteにしないとy軸が表示されない
             };
-            var dateAxis = new DateTimeAxis
+            // One column a day: OxyPlot draws columns over a category axis, labelled with the days.
+            var dateAxis = new CategoryAxis
             {
                 Title = "日付",
                 Position = AxisPosition.Bottom,
-                Maximum = endTime,
-                Minimum = startTime,
                 MajorGridlineStyle = LineStyle.Solid,
                 MinorGridlineStyle = LineStyle.Dot
             };
@@ -2099,7 +2097,7 @@ namespace LivetPMS.ViewModels
             };
 
             tempModel.Axes.Add(linearAxis);
-            var tempSeries = new BarSeries();
+            var tempSeries = new ColumnSeries();
 
             List<DateTime> tempList = new List<DateTime>();
             // Dates keep first-seen order without sorting, so the bars follow list order, not date
@@ -2127,7 +2125,8 @@ namespace LivetPMS.ViewModels
                 // Proportions of every report that day are summed as integers, against a fixed 0
                 // to 1000 axis.
                 int tempSum = ((from x in tempViewBindReportList where RoundDown(x.Date, (TimeSpan.FromDays(1))) == item select x.SewingProportion).Sum());
-                tempSeries.Items.Add(new BarItem(tempSum));
+                tempSeries.Items.Add(new ColumnItem(tempSum));
+                dateAxis.Labels.Add(item.ToShortDateString());
             }
 
             tempModel.Series.Add(tempSeries);
