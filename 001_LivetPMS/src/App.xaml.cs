@@ -2,6 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Threading;
 using Livet;
+using LivetPMS.Models;
+using LivetPMS.Properties;
 using LivetPMS.Splash;
 using LivetPMS.ViewModels;
 using LivetPMS.Views;
@@ -18,6 +20,8 @@ namespace LivetPMS
             base.OnStartup(e);
             // Every DispatcherCollection the view models build is tied to this dispatcher.
             DispatcherHelper.UIDispatcher = Dispatcher;
+            // The saved language applies from the splash on, and to the texts MainVM builds.
+            ResourceService.Current.ChangeCulture((LanguageEnum)Settings.Default.SettingLanguageCode == LanguageEnum.JAPANESE ? "ja-JP" : "en-US");
 
             Splasher.Splash = new frmSplash();
             Splasher.ShowSplash();

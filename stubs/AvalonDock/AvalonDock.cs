@@ -1,6 +1,6 @@
 // Stand-in for the AvalonDock package (Xceed.Wpf.AvalonDock), which is not served here. It holds
 // only the members LivetPMS uses: a manager that shows its anchorable panes in order, the panes
-// with their content ids, and a serializer that writes and reads their layout (order and
+// with their content ids, shown or hidden, and a serializer that writes and reads their layout (order and
 // visibility) as XML. There is no docking, floating or resizing of panes.
 using System;
 using System.IO;
@@ -28,6 +28,21 @@ namespace Xceed.Wpf.AvalonDock.Layout
     public class LayoutAnchorable : HeaderedContentControl
     {
         public string ContentId { get; set; }
+
+        /// <summary>
+        /// True while the pane is hidden; a saved layout keeps it so.
+        /// </summary>
+        public bool IsHidden => Visibility != Visibility.Visible;
+
+        public void Show()
+        {
+            Visibility = Visibility.Visible;
+        }
+
+        public void Hide()
+        {
+            Visibility = Visibility.Collapsed;
+        }
     }
 }
 

@@ -288,6 +288,7 @@ namespace LivetPMS.ViewModels
                     return;
                 _bViewWorkInstruction = value;
                 RaisePropertyChanged();
+                ShowPane(DetailWorkInstructionToolContent, value);
             }
         }
         private bool _bViewWorkInstruction;
@@ -301,6 +302,7 @@ namespace LivetPMS.ViewModels
                     return;
                 _bViewMachine = value;
                 RaisePropertyChanged();
+                ShowPane(DetailMachineToolContent, value);
             }
         }
         private bool _bViewMachine;
@@ -314,9 +316,23 @@ namespace LivetPMS.ViewModels
                     return;
                 _bViewOutput = value;
                 RaisePropertyChanged();
+                ShowPane(OutputToolContent, value);
             }
         }
         private bool _bViewOutput;
+
+        /// <summary>
+        /// Shows or hides a pane of the View menu, once the layout has handed it in.
+        /// </summary>
+        private static void ShowPane(LayoutAnchorable pane, bool show)
+        {
+            if (pane == null)
+                return;
+            if (show)
+                pane.Show();
+            else
+                pane.Hide();
+        }
 
         public bool IsMahAppFlyoutOpen
         {
@@ -2056,6 +2072,10 @@ namespace LivetPMS.ViewModels
             {
                 using (var stream = new MemoryStream(bytes))
                     serializer.Deserialize(stream);
+                // The View menu's items follow the panes as restored.
+                bViewWorkInstruction = DetailWorkInstructionToolContent != null && !DetailWorkInstructionToolContent.IsHidden;
+                bViewMachine = DetailMachineToolContent != null && !DetailMachineToolContent.IsHidden;
+                bViewOutput = OutputToolContent != null && !OutputToolContent.IsHidden;
                 return true;
             }
             catch (Exception ex)
