@@ -209,6 +209,23 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void AMachineThatDropsMidJobReleasesItsInstruction()
+    {
+        WorkInstruction wi = Confirmed("WI-1", 1, plan: 1000);
+        var device = ConnectMachine();
+        Until(() => wi.wiAchievementCount >= 2);
+        device.Request("quit");
+        Until(() => machines.Count == 0);
+
+        Assert.Equal(0, wi.wiStatus);
+        Assert.Equal("", wi.wiMachineName);
+        Report report = reports.Single();
+        Assert.False(report.IsSuccessful);
+        Assert.Equal(wi.wiAchievementCount, report.CompletionCount);
+        Assert.InRange(report.CompletionCount, 2, 999);
+    }
+
+    [Fact]
     public void TheDatabaseIsSentListByList()
     {
         var device = ConnectMachine();

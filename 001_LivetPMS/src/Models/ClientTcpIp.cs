@@ -225,6 +225,11 @@ namespace LivetPMS.Models
                 if (machine != null)
                 {
                     AddTick(DateTime.Now);
+                    // An instruction still running is ended as cancelled, with the pieces done.
+                    if (report != null)
+                    {
+                        End(current.wiAchievementCount, false);
+                    }
                     Machines.Remove(machine);
                 }
                 // After ForceBlocking the UI clears the client list itself.
@@ -499,8 +504,7 @@ namespace LivetPMS.Models
         }
 
         /// <summary>
-        /// The instruction is finished (complete) or cancelled: its report is made, and a
-        /// cancelled instruction is released from the machine as MainVM releases it locally.
+        /// The machine tells the instruction is finished (complete) or cancelled.
         /// </summary>
         private void OnEnd(WorkInstruction.WorkInstructionBinHp1Add record, bool complete)
         {
@@ -510,10 +514,20 @@ namespace LivetPMS.Models
             }
             var done = new WorkInstruction();
             done.PropertyFromBinary(record);
+            End(done.wiAchievementCount, complete);
+            PickNext();
+        }
+
+        /// <summary>
+        /// Ends the running instruction: its report is made, and a cancelled instruction is
+        /// released from the machine as MainVM releases it locally.
+        /// </summary>
+        private void End(ushort achieved, bool complete)
+        {
             DateTime now = DateTime.Now;
             OnErrorRelease();
             report.Time_FinishJob = now;
-            report.CompletionCount = done.wiAchievementCount;
+            report.CompletionCount = achieved;
             report.IsSuccessful = complete;
             TimeSpan rest = now - report.Time_StartingJob - report.SewingTime - report.ThreadBreakTime - report.ErrorTime;
             report.ArrangementsTime = rest > TimeSpan.Zero ? rest : TimeSpan.Zero;
@@ -521,7 +535,7 @@ namespace LivetPMS.Models
             Reports.Add(report);
             if (complete)
             {
-                current.wiAchievementCount = done.wiAchievementCount;
+                current.wiAchievementCount = achieved;
                 current.ProgressBar_Value = current.ProgressBar_Maximum;
                 current.wiStatus = 2;
             }
@@ -536,7 +550,6 @@ namespace LivetPMS.Models
             current = null;
             report = null;
             Changed?.Invoke();
-            PickNext();
         }
 
         private void OnError(int errorNo)
