@@ -16,7 +16,8 @@ namespace LivetPMS.ValueConverter
         {
             var items = values[1] as IEnumerable<KeyValuePair<string, double>>;
             double sum = items == null ? 0 : items.Sum(x => x.Value);
-            return sum == 0 ? "0" : (100 * (double)values[0] / sum).ToString("0.#", culture);
+            // Before the bindings resolve, the value may not be a number yet.
+            return sum == 0 || !(values[0] is double) ? "0" : (100 * (double)values[0] / sum).ToString("0.#", culture);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
