@@ -1,7 +1,7 @@
 // Stand-in for the AvalonDock package (Xceed.Wpf.AvalonDock), which is not served here. It holds
 // only the members LivetPMS uses: a manager that shows its anchorable panes in order, the panes
-// with their content ids, shown or hidden, and a serializer that writes and reads their layout (order and
-// visibility) as XML. There is no docking, floating or resizing of panes.
+// with their content ids, shown or hidden, and a serializer that writes and reads their layout
+// (order and visibility) as XML. There is no docking, floating or resizing of panes.
 using System;
 using System.IO;
 using System.Linq;
