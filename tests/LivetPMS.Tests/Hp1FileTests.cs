@@ -64,7 +64,7 @@ public class Hp1FileTests
         header.bPieceX = 2;
         header.bPieceY = 1;
         header.sSpaceX = 150;
-        header.sSpaceY = 0;
+        header.sSpaceY = 60;
         var threads = new[]
         {
             new ThreadData { RegisterCode = 7, MakerCode = 2, Color = 0xFF102030, ThreadNumber = 700, FreeName = "Red", FactoryCode = "F-7" },
@@ -83,7 +83,7 @@ public class Hp1FileTests
         Assert.Equal(1, read.Hp1Header.sPriority);
         Assert.Equal(45, read.Hp1Header.sAngle);
         Assert.Equal(1, read.Hp1Header.sMirror);
-        Assert.Equal(new short[] { 120, 80, 3, -15, 25, 110, 140, 150, 0 }, new[] { read.Hp1Header.sScaleX, read.Hp1Header.sScaleY, read.Hp1Header.sWidth,
+        Assert.Equal(new short[] { 120, 80, 3, -15, 25, 110, 140, 150, 60 }, new[] { read.Hp1Header.sScaleX, read.Hp1Header.sScaleY, read.Hp1Header.sWidth,
             read.Hp1Header.sOffsetX, read.Hp1Header.sOffsetY, read.Hp1Header.sFrmoutX, read.Hp1Header.sFrmoutY, read.Hp1Header.sSpaceX, read.Hp1Header.sSpaceY });
         Assert.Equal(new byte[] { 2, 1 }, new[] { read.Hp1Header.bPieceX, read.Hp1Header.bPieceY });
         // The scale starts the header's settings at 80h; the pieces across sit at A2h.

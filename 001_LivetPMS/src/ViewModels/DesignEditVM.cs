@@ -204,7 +204,7 @@ namespace LivetPMS.ViewModels
         private DropDownButtonSrc _SelectedMirror;
         /// <summary>
         /// The chosen entry of MirrorButtons; its Id is the SettingMirrorEnum value. Choosing one
-        /// sets the angle to its rotation.
+        /// of another rotation sets the angle to that rotation.
         /// </summary>
         public DropDownButtonSrc SelectedMirror
         {
@@ -213,8 +213,9 @@ namespace LivetPMS.ViewModels
             {
                 if (_SelectedMirror == value)
                     return;
+                if (_SelectedMirror == null || _SelectedMirror.Id % 4 != value.Id % 4)
+                    Angle = (short)(value.Id % 4 * 90);
                 _SelectedMirror = value;
-                Angle = (short)(value.Id % 4 * 90);
             }
         }
 
