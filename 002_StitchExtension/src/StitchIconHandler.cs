@@ -51,12 +51,12 @@ namespace StitchExtension
                     // 個体刺しゅうの場合、ヘッダ分のオフセットを指定
                     iCntPtr = 512;
                     // After the seek, dataArray starts at the first byte past the header and is
-                    // 512 bytes shorter than the file.
+                    // 512 bytes shorter than the file; a file shorter than the header gives none.
                     stream.Seek(512, SeekOrigin.Begin);
                 }
 
                 // メモリ領域を獲得
-                byte[] dataArray = new byte[stream.Length - iCntPtr];
+                byte[] dataArray = new byte[Math.Max(stream.Length - iCntPtr, 0)];
                 // ファイル情報を読込む
                 stream.Read(dataArray, 0, dataArray.Length);
 
@@ -79,7 +79,9 @@ namespace StitchExtension
                 }
 
                 // 刺しゅうデータなら、刺しゅうのアイコンを取得
-                Icon icon_ret = Properties.Resource.Que_ico;
+                // Each resource read makes a new Icon, so only the one chosen below is read, and
+                // it is disposed once its sized copy is made.
+                Icon icon_ret;
                 // With the header flag set, codes 1, 2 and 3 give the DST, DSB and DSZ icons.
                 // Without it only code 1 has its own icon, and codes 2 and 3 fall back to Que_ico.
                 switch (Ret)
@@ -143,7 +145,10 @@ namespace StitchExtension
                 }
                 // The same value is used for width and height, so the result is always square. The
                 // stream is closed only after this call returns.
-                return GetIconSpecificSize(icon_ret, new Size((int)iconSize, (int)iconSize));
+                using (icon_ret)
+                {
+                    return GetIconSpecificSize(icon_ret, new Size((int)iconSize, (int)iconSize));
+                }
             }
         }
     }

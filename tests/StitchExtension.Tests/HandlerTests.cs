@@ -104,11 +104,14 @@ public class HandlerTests
     }
 
     [Fact]
-    public void IconOfDsbComesInTheSizeAskedFor()
+    public void IconOfDsbOrOfAShortDstComesInTheSizeAskedFor()
     {
         var handler = new StitchIconHandler();
         handler.Load(Write(Join(new[] { Header512(), Dsb(10, 10), Dsb(0, 0, 0xF8) }), ".DSB"));
 
+        Assert.Equal(new Size(16, 16), handler.GetFileIcon(true, 16).Size);
+        // A .DST file shorter than its header.
+        handler.Load(Write(new byte[100], ".DST"));
         Assert.Equal(new Size(16, 16), handler.GetFileIcon(true, 16).Size);
     }
 }
