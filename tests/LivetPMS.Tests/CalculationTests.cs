@@ -41,6 +41,14 @@ public class CalculationTests
         Assert.Equal(23u, wi.wiPlanTime);
         Assert.Equal(6, wi.DesignWorkingTime);
         Assert.Equal(19 * 3, wi.DesignStitchRepCount);
+
+        // A copy, as the instruction dialog edits one, keeps the slow and quick times.
+        var copy = (WorkInstruction)wi.Clone();
+        Assert.NotEqual(0u, wi.wiPlanTimeSlow);
+        Assert.Equal(wi.wiPlanTimeSlow, copy.wiPlanTimeSlow);
+        Assert.Equal(wi.wiPlanTimeQuick, copy.wiPlanTimeQuick);
+        Assert.Equal(wi.DesignWorkingSlowTime, copy.DesignWorkingSlowTime);
+        Assert.Equal(wi.DesignWorkingQuickTime, copy.DesignWorkingQuickTime);
     }
 
     [Fact]
@@ -57,6 +65,9 @@ public class CalculationTests
         mac.tblSpeed_C[127] = 0;
         wi.wiPlanTime = 0;
         Assert.Equal(-1, Calculation.ExpectedTimeMinOutMachine(ReadHp1(3), ref wi, mac, Frames));
+        Assert.Equal(0u, wi.wiPlanTime);
+        int time = 0, allTime = 0;
+        Assert.Equal(-1, Calculation.ExpectedTimeMinOut(ReadHp1(3), ref time, ref allTime, ref wi, Frames, mac));
         Assert.Equal(0u, wi.wiPlanTime);
     }
 }

@@ -62,13 +62,14 @@ public class RecordTests
         Assert.Equal(0xFF000011u, mac.pmsThread[1].ColorCode);
         Assert.Equal(101, mac.pmsThread[1].ThreadNumber);
         Assert.Equal(0u, mac.pmsThread[2].ColorCode);
-        // Until the machine has sent its speed tables, its speed is taken from them, not from the
-        // record.
-        Assert.Equal(0u, mac.pmsSpeed);
-        mac.tblSpeed_T[0] = 80;
+        // Until the machine has sent its speed tables, its speed is the record's; then the
+        // tables' first entries, times ten.
+        Assert.Equal(800u, mac.pmsSpeed);
+        mac.tblSpeed_T[0] = 90;
         mac.tblSpeed_C[0] = 60;
         mac.PropertyFromBinary(record);
-        Assert.Equal(800u, mac.pmsSpeed);
+        Assert.Equal(900u, mac.pmsSpeed);
+        Assert.Equal(600u, mac.pmsSpeedCap);
     }
 
     [Fact]

@@ -94,6 +94,17 @@ public class SerializeClassTests : IDisposable
     }
 
     [Fact]
+    public void AListThatCannotBeWrittenLeavesTheSavedOne()
+    {
+        SerializeClass.Deserialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-1" }));
+        // A thumbnail that can no longer be read, as GDI+ fails on an image whose source is gone.
+        var thumb = new System.Drawing.Bitmap(3, 2);
+        thumb.Dispose();
+        SerializeClass.Deserialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-2", Thumb = thumb }));
+        Assert.Equal("WI-1", ((DispatcherCollection<WorkInstruction>)SerializeClass.Serialize(4)).Single().wiWorkInstructionCode);
+    }
+
+    [Fact]
     public void TheMakerThreadListIsBuiltFromTheAddinFiles()
     {
         string addin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + @"\ADDIN";
@@ -103,6 +114,9 @@ public class SerializeClassTests : IDisposable
             WriteThreads(Path.Combine(addin, "thl_a.xml"), new ThreadData { MakerCode = 1, ThreadNumber = 10, Color = 0x00102030 });
             WriteThreads(Path.Combine(addin, "maker", "thl_b.xml"), new ThreadData { MakerCode = 2, ThreadNumber = 20 });
             WriteThreads(Path.Combine(addin, "other.xml"), new ThreadData { MakerCode = 3 });
+            // A broken file, read after the others, as its folder lies deepest.
+            Directory.CreateDirectory(Path.Combine(addin, "maker", "old"));
+            File.WriteAllText(Path.Combine(addin, "maker", "old", "thl_c.xml"), "<ArrayOfThreadData><ThreadData");
 
             var list = (DispatcherCollection<ThreadData>)SerializeClass.CreateMakerThreadDataBase();
 

@@ -574,8 +574,6 @@ namespace LivetPMS.Models
                     FreeName = "Flat Colors Silver"
                 }
             );
-            // This entry has the same ThreadNumber, 729, as the entry above. ThreadNumber alone
-            // does not single out one built-in entry.
             builtInThreadDatas.Add
             (
                 new ThreadData()
@@ -584,7 +582,7 @@ namespace LivetPMS.Models
                     RegisterCode = 40,
                     FactoryCode = "ES-TRD082395",
                     MakerCode = 65535,
-                    ThreadNumber = 729,
+                    ThreadNumber = 728,
                     DetailName = Properties.Settings.Default.SettingThreadDataLabel_Original,
                     Color = 4286549133,
                     FreeName = "Flat Colors Asbestos"

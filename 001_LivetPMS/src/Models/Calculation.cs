@@ -628,9 +628,9 @@ namespace LivetPMS.Models
             else
             {
                 // mac supplies only the normal and cap tables; slow and quick come from the
-                // constant tables. A failed check here is not turned into -1; it shows as the
-                // 4294967295 marker in c through h.
-                OutputExpectedTime(sth, ref c, ref d, ref e, ref f, ref g, ref h, mac.tblSpeed_T, mac.tblSpeed_C);
+                // constant tables.
+                if (OutputExpectedTime(sth, ref c, ref d, ref e, ref f, ref g, ref h, mac.tblSpeed_T, mac.tblSpeed_C) == false)
+                    return -1;
             }
             //デザイン単体時間
             a = c / 1000 / 60;

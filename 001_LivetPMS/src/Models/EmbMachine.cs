@@ -158,7 +158,7 @@ namespace LivetPMS.Models
             pmsStatus = 0;
             pmsFrameName = "";
 
-            // Speed tables start all zero. This makes PropertyFromBinary take its table branch
+            // Speed tables start all zero. This makes PropertyFromBinary take the record's speeds
             // until entry 0 of both tables is non-zero.
             tblSpeed_T = new sbyte[128];
             tblSpeed_C = new sbyte[128];
@@ -423,9 +423,10 @@ namespace LivetPMS.Models
             pmsNeedleCount = (UInt32)src.sNeedleCount;
             pmsHeadCount = (Int32)src.sHeadCount;
 
-            // If entry 0 of either speed table is zero, both speeds come from the tables scaled by
-            // ten, e.g. 80 gives 800. The record's own sSpeed and sSpeedCap are then ignored.
-            if ((tblSpeed_T[0] == 0) || (tblSpeed_C[0] == 0))
+            // Once entry 0 of both speed tables is set, both speeds come from the tables scaled by
+            // ten, e.g. 80 gives 800, and the record's own sSpeed and sSpeedCap are ignored.
+            // Until then the record's speeds are taken.
+            if ((tblSpeed_T[0] != 0) && (tblSpeed_C[0] != 0))
             {
                 pmsSpeed = (UInt32)(tblSpeed_T[0] * 10);
                 pmsSpeedCap = (UInt32)(tblSpeed_C[0] * 10);

@@ -545,6 +545,15 @@ namespace LivetPMS.Models
         {
             //--合計--//
             TotalTime = Time_FinishJob - Time_StartingJob;
+            // With no time between start and finish, every proportion is 0.
+            if (TotalTime == TimeSpan.Zero)
+            {
+                SewingProportion = 0;
+                ArrangementsProportion = 0;
+                ErrorProportion = 0;
+                ThreadBreakProportion = 0;
+                return;
+            }
 
             //--縫い時間--//
             SewingProportion = (int)((SewingTime.TotalMinutes / TotalTime.TotalMinutes) * 100);

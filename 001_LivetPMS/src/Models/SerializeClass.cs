@@ -24,6 +24,21 @@ namespace LivetPMS.Models
 			}
 		}
 
+		// A serializer built with extra types is not cached by the framework and each one loads
+		// an assembly of its own, so each list type's serializer is built once and kept here.
+		private static readonly Dictionary<Type, XmlSerializer> serializers = new Dictionary<Type, XmlSerializer>();
+
+		private static XmlSerializer CreateSerializer(Type TargetType, Type[] AdapterType)
+		{
+			XmlSerializer serializer;
+			if (!serializers.TryGetValue(TargetType, out serializer))
+			{
+				serializer = new XmlSerializer(TargetType, AdapterType);
+				serializers[TargetType] = serializer;
+			}
+			return serializer;
+		}
+
 		/// <summary>
 		/// Loads the list file chosen by Mode (1 to 8) into a collection tied to the UI dispatcher.
 		/// On any read or parse failure, an empty collection is returned instead of an exception.
@@ -105,7 +120,7 @@ namespace LivetPMS.Models
 				}
 			}
 
-			XmlSerializer serializer = new XmlSerializer(TargetType, AdapterType);
+			XmlSerializer serializer = CreateSerializer(TargetType, AdapterType);
 			// Reads UTF-8 without a byte order mark, which matches how Deserialize writes these
 			// files.
 			StreamReader sr = new StreamReader(DirectoryPath, new UTF8Encoding(false));
@@ -334,16 +349,22 @@ namespace LivetPMS.Models
 				}
 			}
 
-			XmlSerializer serializer = new XmlSerializer(TargetType, AdapterType);
-			// FileMode.Create truncates an existing file, so the previous list is fully replaced.
-			using (var writer = new FileStream(DirectoryPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+			XmlSerializer serializer = CreateSerializer(TargetType, AdapterType);
+			// The list is written to memory first, so a list that cannot be serialized leaves the
+			// file as it was. FileMode.Create then truncates the file, so the previous list is
+			// fully replaced.
+			using (var buffer = new MemoryStream())
 			{
-				StreamWriter sw = new StreamWriter(writer, new UTF8Encoding(false));
+				StreamWriter sw = new StreamWriter(buffer, new UTF8Encoding(false));
 				try
 				{
-					// An error here is only written to the console. The file may be left empty or
-					// partly written.
+					// An error here is only written to the console.
 					serializer.Serialize(sw, serch);
+					sw.Flush();
+					using (var writer = new FileStream(DirectoryPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+					{
+						buffer.WriteTo(writer);
+					}
 				}
 				catch
 				{
@@ -373,8 +394,7 @@ namespace LivetPMS.Models
 			// サブディレクトリを含めて任意のディレクトリ下にある特定の拡張子のファイルを再帰的に取得する
 			var files = Directory.GetFiles(DirectoryPath, @"thl_*.xml", SearchOption.AllDirectories);
 
-			// A file that fails to parse replaces the whole collection with an empty one. Items
-			// from files read before it are dropped, and later files are still added.
+			// A file that fails to parse adds nothing. Items from the other files are kept.
 			for (int i = 0; i < files.Length; i++)
 			{
 				try
@@ -398,7 +418,7 @@ namespace LivetPMS.Models
 				catch
 				{
 					// デシリアライズに失敗したら・・・
-					CreateArray = new DispatcherCollection<ThreadData>(Livet.DispatcherHelper.UIDispatcher);
+					continue;
 				}
 			}
 

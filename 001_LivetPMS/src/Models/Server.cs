@@ -27,6 +27,7 @@ namespace LivetPMS.Models
 
         /// <summary>
         /// Listens until ServerClosed. Awaited on the UI thread, so each connection is taken on it.
+        /// A port that cannot be listened on is logged, and the SocketException is thrown.
         /// </summary>
         public async Task ServerStart()
         {
@@ -38,7 +39,7 @@ namespace LivetPMS.Models
             catch (SocketException)
             {
                 Log(string.Format(Resources.Log_AcceptError, own.LocalEndpoint), true);
-                return;
+                throw;
             }
             listener = own;
             while (listener == own)

@@ -292,8 +292,10 @@ namespace LivetPMS.Models
                 {
                     // The image is redrawn into a new Bitmap before saving, so the stored bytes
                     // are always BMP, whatever format Thumb was loaded from.
-                    var bmp = new Bitmap(Thumb);
-                    bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                    using (var bmp = new Bitmap(Thumb))
+                    {
+                        bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                    }
                     return ms.ToArray();
                 }
             }
@@ -305,10 +307,8 @@ namespace LivetPMS.Models
                 }
                 else
                 {
-                    using (var ms = new MemoryStream(value))
-                    {
-                        Thumb = new Bitmap(ms);
-                    }
+                    // The stream stays open, as the Bitmap reads from it for as long as it lives.
+                    Thumb = new Bitmap(new MemoryStream(value));
                 }
             }
         }
@@ -424,8 +424,9 @@ namespace LivetPMS.Models
             public byte[] bNoUse2;//18
         }
         /// <summary>
-        /// Builds a new instance through the property setters. Thumb and wiArraySubMaterial are
-        /// copied by reference, so the clone and the original share the same Bitmap and array.
+        /// Builds a new instance through the property setters. Thumb, wiArraySubMaterial and cSth
+        /// are copied by reference, so the clone and the original share the same Bitmap, array and
+        /// stitch data.
         /// </summary>
         public object Clone()
         {
@@ -438,6 +439,8 @@ namespace LivetPMS.Models
                 wiPlanCount = this.wiPlanCount,
                 wiAchievementCount = this.wiAchievementCount,
                 wiPlanTime = this.wiPlanTime,
+                wiPlanTimeSlow = this.wiPlanTimeSlow,
+                wiPlanTimeQuick = this.wiPlanTimeQuick,
                 wiExpirationDate = this.wiExpirationDate,
                 wiFrameCode = this.wiFrameCode,
                 wiFabricCode = this.wiFabricCode,
@@ -452,9 +455,12 @@ namespace LivetPMS.Models
                 wiFabricIndex = this.wiFabricIndex,
                 wiArraySubMaterial = this.wiArraySubMaterial,
                 DesignWorkingTime = this.DesignWorkingTime,
+                DesignWorkingSlowTime = this.DesignWorkingSlowTime,
+                DesignWorkingQuickTime = this.DesignWorkingQuickTime,
                 DesignSetupTimeMin = this.DesignSetupTimeMin,
                 DesignSetupTimeAllMin = this.DesignSetupTimeAllMin,
-                DesignReservedTimeMin = this.DesignReservedTimeMin
+                DesignReservedTimeMin = this.DesignReservedTimeMin,
+                cSth = this.cSth
             };
         }
         public string DesignPath { get; set; }

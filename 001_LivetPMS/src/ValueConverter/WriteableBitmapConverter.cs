@@ -65,10 +65,11 @@ namespace LivetPMS.ValueConverter
             try
             {
                 using (var vStream = new MemoryStream())
+                using (var vCopy = new Bitmap(bitmap))
                 {
                     // The copy goes through BMP encoding so WPF decodes its own data rather than
                     // the GDI+ object.
-                    new Bitmap(bitmap).Save(vStream, ImageFormat.Bmp);
+                    vCopy.Save(vStream, ImageFormat.Bmp);
                     vStream.Seek(0, SeekOrigin.Begin);
 
                     // Decoding happens inside the using block, and OnLoad reads all pixels before

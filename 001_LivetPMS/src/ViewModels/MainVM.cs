@@ -390,9 +390,8 @@ namespace LivetPMS.ViewModels
                     return;
                 _LogList = value;
                 RaisePropertyChanged();
-                // Replacing the collection scrolls the log box to its last item. An empty list box
-                // makes the index -1 and throws.
-                if (ViewInstance != null)
+                // Replacing the collection scrolls the log box to its last item, if it has one.
+                if (ViewInstance != null && ViewInstance.lbLogOutput.Items.Count != 0)
                 {
                     ViewInstance.lbLogOutput.ScrollIntoView(ViewInstance.lbLogOutput.Items[ViewInstance.lbLogOutput.Items.Count - 1]);
                     ViewInstance.lbLogOutput.SelectedIndex = ViewInstance.lbLogOutput.Items.Count - 1;
@@ -550,8 +549,7 @@ namespace LivetPMS.ViewModels
                 if (_MainFrameDataList == value)
                     return;
                 _MainFrameDataList = value;
-                // This notifies "MainFrameDatas" rather than the property's own name.
-                RaisePropertyChanged("MainFrameDatas");
+                RaisePropertyChanged();
             }
         }
         private DispatcherCollection<FrameData> _MainFrameDataList;
@@ -780,6 +778,10 @@ namespace LivetPMS.ViewModels
                 }
                 catch
                 {
+                    // The server could not listen (the log says why), so the flag and label say
+                    // disconnected.
+                    IsConnect = false;
+                    ConnectLabel = Properties.Resources.MainViewModel_ConnectLabel_Disconnect;
                 }
             }
         }
@@ -1736,13 +1738,13 @@ namespace LivetPMS.ViewModels
                             }
                         }
 
+                        // The machine is looked up by the name the instruction had before it is
+                        // cleared.
+                        string checkStr = MainWorkInstruction.wiMachineName;
                         MainWorkInstruction.wiSequenceNumber = 0x00;
                         MainWorkInstruction.ProgressBar_Value = 0;
                         MainWorkInstruction.wiMachineName = "";
                         MainWorkInstruction.wiStatus = 0x00;
-                        // wiMachineName was cleared just above, so this lookup searches for an
-                        // empty machine name.
-                        string checkStr = MainWorkInstruction.wiMachineName;
                         EmbMachine MachineData = MainEmbMachineList.Where(x => x.pmsMachineName == checkStr).FirstOrDefault();
                         // With no cached stitch data, the design file is read again as hp1. The
                         // first 4096 bytes are the header, and the design data starts at byte

@@ -1283,10 +1283,10 @@ namespace LivetPMS.ViewModels
             if (GraphUnitDatePriority == GraphUnitDateEnum.Day)
             {
                 var newItem = new DateSource();
-                // The first report is added before the loop, using its full Date. The loop then
+                // The first report is added before the loop, at midnight of its Date. The loop then
                 // adds each new calendar day once, in list order.
                 newItem.ShowItemLabel = tempViewBindReportList[0].Date.ToShortDateString();
-                newItem.baseDate = tempViewBindReportList[0].Date;
+                newItem.baseDate = tempViewBindReportList[0].Date.Date;
                 // Moves back Day-1 days to get the 1st of the month: the 17th goes back 16 days.
                 newItem.baseMonth = newItem.baseDate.AddDays((newItem.baseDate.Day - 1) * -1);
                 DateTime tempStart = new DateTime(), tempEnd = new DateTime();
@@ -1329,7 +1329,7 @@ namespace LivetPMS.ViewModels
             {
                 var newItem = new DateSource();
                 newItem.ShowItemLabel = tempViewBindReportList[0].Date.ToString("yyyy - MM");
-                newItem.baseDate = tempViewBindReportList[0].Date;
+                newItem.baseDate = tempViewBindReportList[0].Date.Date;
                 newItem.baseMonth = newItem.baseDate.AddDays((newItem.baseDate.Day - 1) * -1);
                 DateTime tempStart = new DateTime(), tempEnd = new DateTime();
                 Calculation.DateTimeWeekConverter(newItem.baseDate, ref tempStart, ref tempEnd);
@@ -1378,8 +1378,8 @@ namespace LivetPMS.ViewModels
                 // 作成済みのタイトルを保存するため
                 var newItem = new DateSource
                 {
-                    baseDate = tempViewBindReportList[0].Date,
-                    baseMonth = tempViewBindReportList[0].Date.AddDays((tempViewBindReportList[0].Date.Day - 1) * -1)
+                    baseDate = tempViewBindReportList[0].Date.Date,
+                    baseMonth = tempViewBindReportList[0].Date.Date.AddDays((tempViewBindReportList[0].Date.Day - 1) * -1)
                 };
                 DateTime tempStart = new DateTime(), tempEnd = new DateTime();
                 Calculation.DateTimeWeekConverter(newItem.baseDate, ref tempStart, ref tempEnd);
@@ -1508,9 +1508,8 @@ namespace LivetPMS.ViewModels
 
                         if (GraphUnitDatePriority == GraphUnitDateEnum.Day)
                         {
-                            // Day mode compares the whole DateTime with baseDate, so a report with
-                            // a time part other than baseDate's is left out.
-                            PrintReportList = ViewReportList.Where(x => x.Date == DateSelection.baseDate).ToArray();
+                            // Day mode compares the calendar day with baseDate, which is midnight.
+                            PrintReportList = ViewReportList.Where(x => x.Date.Date == DateSelection.baseDate).ToArray();
                         }
                         else if (GraphUnitDatePriority == GraphUnitDateEnum.Month)
                         {
@@ -1521,8 +1520,8 @@ namespace LivetPMS.ViewModels
                         else if (GraphUnitDatePriority == GraphUnitDateEnum.Week)
                         {
                             // Both ends of the week are inclusive, using the bounds from
-                            // Calculation.DateTimeWeekConverter.
-                            PrintReportList = ViewReportList.Where(x => x.Date >= DateSelection.dateStartWeek && x.Date <= DateSelection.dateEndWeek).ToArray();
+                            // Calculation.DateTimeWeekConverter; the last day counts whole.
+                            PrintReportList = ViewReportList.Where(x => x.Date >= DateSelection.dateStartWeek && x.Date.Date <= DateSelection.dateEndWeek).ToArray();
                         }
 
                         // Keeps dtGraphViewDate on the selected entry, so the next rebuild of the

@@ -241,9 +241,8 @@ namespace LivetPMS.ViewModels
             FormTitle = Resources.ThreadColorEditDialog_Title;
 
             SelectMaker = 0;
-            // This throws if the catalogue is empty, because the combo box list then has no
-            // entries.
-            MakerThreadDataName = ThreadDataListCmbContent[0];
+            // With an empty catalogue no name is chosen and the maker list stays empty.
+            MakerThreadDataName = ThreadDataListCmbContent.FirstOrDefault();
             MakerThreadList = new ObservableCollection<ThreadData>();
             cbUpdate();
             // Only RegisterCode is carried over. The other fields start at their defaults until a
@@ -515,6 +514,7 @@ namespace LivetPMS.ViewModels
                 {
                     _CloseCommand = new ViewModelCommand(() =>
                     {
+                        Settings.Default.PropertyChanged -= SettingChanged;
                         Settings.Default.Save();
                     });
                 }

@@ -354,8 +354,8 @@ namespace LivetPMS.ViewModels
                             Settings.Default.Save();
                         },
                         () => {
-                            // Port 0 and anything from 1 to 1022 are rejected, so saving needs
-                            // 1023 or higher. The default 7891 passes, and 443 fails. The named
+                            // Anything below 1023 or above 65535 is rejected, so saving needs
+                            // 1023 to 65535. The default 7891 passes, and 443 fails. The named
                             // checks above the range test are all inside that range anyway.
                             if (NetworkPortNo == 0)
                                 return false;
@@ -375,7 +375,7 @@ namespace LivetPMS.ViewModels
                                 return false;
                             if (NetworkPortNo == 443)   // HTTPS
                                 return false;
-                            if (0 < NetworkPortNo && NetworkPortNo < 1023)
+                            if (NetworkPortNo < 1023 || 65535 < NetworkPortNo)
                                 return false;
                             return true;
                         }
@@ -1173,9 +1173,12 @@ namespace LivetPMS.ViewModels
             updateTimer.Stop();
 
             // With the parameterless constructor, mainVM stays null until LoadedCommand runs, so
-            // ticks before the view loads do nothing.
+            // ticks before the view loads do nothing but start the timer again.
             if (mainVM == null)
+            {
+                updateTimer.Start();
                 return;
+            }
 
             // 仮対応
             mainVM.dispatcher.BeginInvoke((Action)(() => {
