@@ -54,31 +54,31 @@ public class SerializeClassTests : IDisposable
     [Fact]
     public void TheEightListsAreWrittenAndReadBack()
     {
-        SerializeClass.Deserialize(1, ListOf(new ThreadData { RegisterCode = 7, Color = 0x00336699, FactoryCode = "T-1", DetailName = "Original" }));
-        SerializeClass.Deserialize(2, ListOf(new FrameData { FrameCode = "FR-1", FrameType = 2 }));
-        SerializeClass.Deserialize(3, ListOf(new Fabric { FactoryCode = "FB-1", MaterialNumber = 1792 }));
-        SerializeClass.Deserialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-1", wiPlanCount = 5 }));
-        SerializeClass.Deserialize(5, ListOf(new ThreadData { MakerCode = 3, ThreadNumber = 1801, Color = 0x12ABCDEF }));
-        SerializeClass.Deserialize(6, ListOf(new Report { MachineName = "MC-1", TotalTime = TimeSpan.FromMinutes(90) }));
-        SerializeClass.Deserialize(7, ListOf(new SubMaterial { FactoryCode = "SM-1", TypeNumber = 768 }));
-        SerializeClass.Deserialize(8, ListOf(new ReportMachineTick { MachineName = "MC-1", Status = 3 }));
+        SerializeClass.Serialize(1, ListOf(new ThreadData { RegisterCode = 7, Color = 0x00336699, FactoryCode = "T-1", DetailName = "Original" }));
+        SerializeClass.Serialize(2, ListOf(new FrameData { FrameCode = "FR-1", FrameType = 2 }));
+        SerializeClass.Serialize(3, ListOf(new Fabric { FactoryCode = "FB-1", MaterialNumber = 1792 }));
+        SerializeClass.Serialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-1", wiPlanCount = 5 }));
+        SerializeClass.Serialize(5, ListOf(new ThreadData { MakerCode = 3, ThreadNumber = 1801, Color = 0x12ABCDEF }));
+        SerializeClass.Serialize(6, ListOf(new Report { MachineName = "MC-1", TotalTime = TimeSpan.FromMinutes(90) }));
+        SerializeClass.Serialize(7, ListOf(new SubMaterial { FactoryCode = "SM-1", TypeNumber = 768 }));
+        SerializeClass.Serialize(8, ListOf(new ReportMachineTick { MachineName = "MC-1", Status = 3 }));
 
         // Thread colours come back opaque, their other bits kept.
-        var threads = (DispatcherCollection<ThreadData>)SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas);
+        var threads = (DispatcherCollection<ThreadData>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllMachineDatas);
         Assert.Equal(0xFF336699u, threads.Single().Color);
         Assert.Equal(7, threads[0].RegisterCode);
         Assert.Equal("T-1", threads[0].FactoryCode);
         Assert.Equal("Original", threads[0].DetailName);
-        var makers = (DispatcherCollection<ThreadData>)SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas);
+        var makers = (DispatcherCollection<ThreadData>)SerializeClass.Deserialize(CodeSerialAndDeserial.MakerThreadDatas);
         Assert.Equal(0xFFABCDEFu, makers.Single().Color);
         Assert.Equal(1801, makers[0].ThreadNumber);
 
-        Assert.Equal(2, ((DispatcherCollection<FrameData>)SerializeClass.Serialize(CodeSerialAndDeserial.AllFramDatas)).Single().FrameType);
-        Assert.Equal(1792, ((DispatcherCollection<Fabric>)SerializeClass.Serialize(CodeSerialAndDeserial.AllFabricDatas)).Single().MaterialNumber);
-        Assert.Equal(5, ((DispatcherCollection<WorkInstruction>)SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas)).Single().wiPlanCount);
-        Assert.Equal(TimeSpan.FromMinutes(90), ((DispatcherCollection<Report>)SerializeClass.Serialize(CodeSerialAndDeserial.AllReportDatas)).Single().TotalTime);
-        Assert.Equal(768, ((DispatcherCollection<SubMaterial>)SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas)).Single().TypeNumber);
-        Assert.Equal(3, ((DispatcherCollection<ReportMachineTick>)SerializeClass.Serialize(CodeSerialAndDeserial.ReportmachineTick)).Single().Status);
+        Assert.Equal(2, ((DispatcherCollection<FrameData>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllFramDatas)).Single().FrameType);
+        Assert.Equal(1792, ((DispatcherCollection<Fabric>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllFabricDatas)).Single().MaterialNumber);
+        Assert.Equal(5, ((DispatcherCollection<WorkInstruction>)SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas)).Single().wiPlanCount);
+        Assert.Equal(TimeSpan.FromMinutes(90), ((DispatcherCollection<Report>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllReportDatas)).Single().TotalTime);
+        Assert.Equal(768, ((DispatcherCollection<SubMaterial>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllSubMaterialDatas)).Single().TypeNumber);
+        Assert.Equal(3, ((DispatcherCollection<ReportMachineTick>)SerializeClass.Deserialize(CodeSerialAndDeserial.ReportmachineTick)).Single().Status);
     }
 
     [Fact]
@@ -86,22 +86,22 @@ public class SerializeClassTests : IDisposable
     {
         SerializeClass.SafeCreateDirectory(Folder);
         File.WriteAllText(FilePath("FrameList.xml"), "<ArrayOfFrameData><FrameData");
-        Assert.Empty((DispatcherCollection<FrameData>)SerializeClass.Serialize(2));
+        Assert.Empty((DispatcherCollection<FrameData>)SerializeClass.Deserialize(2));
 
-        SerializeClass.Deserialize(3, ListOf(new Fabric()));
+        SerializeClass.Serialize(3, ListOf(new Fabric()));
         SerializeClass.DeleteXmlFile((int)EnumSerializeValue.FabricData);
-        Assert.Empty((DispatcherCollection<Fabric>)SerializeClass.Serialize(3));
+        Assert.Empty((DispatcherCollection<Fabric>)SerializeClass.Deserialize(3));
     }
 
     [Fact]
     public void AListThatCannotBeWrittenLeavesTheSavedOne()
     {
-        SerializeClass.Deserialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-1" }));
+        SerializeClass.Serialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-1" }));
         // A thumbnail that can no longer be read, as GDI+ fails on an image whose source is gone.
         var thumb = new System.Drawing.Bitmap(3, 2);
         thumb.Dispose();
-        SerializeClass.Deserialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-2", Thumb = thumb }));
-        Assert.Equal("WI-1", ((DispatcherCollection<WorkInstruction>)SerializeClass.Serialize(4)).Single().wiWorkInstructionCode);
+        SerializeClass.Serialize(4, ListOf(new WorkInstruction { wiWorkInstructionCode = "WI-2", Thumb = thumb }));
+        Assert.Equal("WI-1", ((DispatcherCollection<WorkInstruction>)SerializeClass.Deserialize(4)).Single().wiWorkInstructionCode);
     }
 
     [Fact]

@@ -43,7 +43,7 @@ namespace LivetPMS.Models
 		/// Loads the list file chosen by Mode (1 to 8) into a collection tied to the UI dispatcher.
 		/// On any read or parse failure, an empty collection is returned instead of an exception.
 		/// </summary>
-		public static object Serialize(int Mode)
+		public static object Deserialize(int Mode)
 		{
 			object CreateArray = null;
 			Type TargetType = typeof(Array);
@@ -121,7 +121,7 @@ namespace LivetPMS.Models
 			}
 
 			XmlSerializer serializer = CreateSerializer(TargetType, AdapterType);
-			// Reads UTF-8 without a byte order mark, which matches how Deserialize writes these
+			// Reads UTF-8 without a byte order mark, which matches how Serialize writes these
 			// files.
 			StreamReader sr = new StreamReader(DirectoryPath, new UTF8Encoding(false));
 
@@ -246,7 +246,7 @@ namespace LivetPMS.Models
 
 		// 目的　 ： Array配列をシリアライズする
 		// 引数   ： Array 構造体配列
-		public static void Deserialize(int Mode, object Array)
+		public static void Serialize(int Mode, object Array)
 		{
 			// Writes the list to the file chosen by Mode. For modes 1 to 8, Array must be a
 			// DispatcherCollection of that mode's element type, or the cast below throws.
@@ -264,7 +264,7 @@ namespace LivetPMS.Models
 				TargetType = typeof(ObservableCollection<ThreadData>);
 				AdapterType = new Type[] { typeof(ThreadData) };
 				serch = new ObservableCollection<ThreadData>();
-				// Items are copied into a plain ObservableCollection because Serialize reads that
+				// Items are copied into a plain ObservableCollection because Deserialize reads that
 				// type back.
 				foreach (ThreadData item in (DispatcherCollection<ThreadData>)Array)
 				{

@@ -652,8 +652,8 @@ namespace LivetPMS.ViewModels
         //////////////////////////////////////////////////////////////////
         public MainVM()
         {
-            MainThreadDataList = (DispatcherCollection<ThreadData>)SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas);
-            MainFrameDataList = (DispatcherCollection<FrameData>)SerializeClass.Serialize(CodeSerialAndDeserial.AllFramDatas);
+            MainThreadDataList = (DispatcherCollection<ThreadData>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllMachineDatas);
+            MainFrameDataList = (DispatcherCollection<FrameData>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllFramDatas);
             // An empty frame list is filled with the built-in frames. The maker thread list is
             // replaced by a freshly created database when empty.
             if (MainFrameDataList.Count == 0)
@@ -663,12 +663,12 @@ namespace LivetPMS.ViewModels
                     MainFrameDataList.Add(frame);
                 }
             }
-            MainFabricDataList = (DispatcherCollection<Fabric>)SerializeClass.Serialize(CodeSerialAndDeserial.AllFabricDatas);
-            MainSubMaterialDataList = (DispatcherCollection<SubMaterial>)SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas);
-            MainWorkInstructionList = (DispatcherCollection<WorkInstruction>)SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas);
-            MainReportList = (DispatcherCollection<Report>)SerializeClass.Serialize(CodeSerialAndDeserial.AllReportDatas);
-            MainReportMachineTickList = (DispatcherCollection<ReportMachineTick>)SerializeClass.Serialize(CodeSerialAndDeserial.ReportmachineTick);
-            AllMakerThreadDataList = (DispatcherCollection<ThreadData>)SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas);
+            MainFabricDataList = (DispatcherCollection<Fabric>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllFabricDatas);
+            MainSubMaterialDataList = (DispatcherCollection<SubMaterial>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllSubMaterialDatas);
+            MainWorkInstructionList = (DispatcherCollection<WorkInstruction>)SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas);
+            MainReportList = (DispatcherCollection<Report>)SerializeClass.Deserialize(CodeSerialAndDeserial.AllReportDatas);
+            MainReportMachineTickList = (DispatcherCollection<ReportMachineTick>)SerializeClass.Deserialize(CodeSerialAndDeserial.ReportmachineTick);
+            AllMakerThreadDataList = (DispatcherCollection<ThreadData>)SerializeClass.Deserialize(CodeSerialAndDeserial.MakerThreadDatas);
             if (AllMakerThreadDataList.Count == 0)
             {
                 AllMakerThreadDataList = (DispatcherCollection<ThreadData>)SerializeClass.CreateMakerThreadDataBase();
@@ -828,14 +828,14 @@ namespace LivetPMS.ViewModels
         public void CloseWindow()
         {
             //データベース保存
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllMachineDatas, MainThreadDataList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllFramDatas, MainFrameDataList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllFabricDatas, MainFabricDataList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllReportDatas, MainReportList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.ReportmachineTick, MainReportMachineTickList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.MakerThreadDatas, AllMakerThreadDataList);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllSubMaterialDatas, MainSubMaterialDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, MainThreadDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllFramDatas, MainFrameDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllFabricDatas, MainFabricDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllReportDatas, MainReportList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.ReportmachineTick, MainReportMachineTickList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas, AllMakerThreadDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas, MainSubMaterialDataList);
 
             Settings.Default.SettingAdvancesPriority = (int)AdvancesPriority;
             Settings.Default.SettingLanguageCode = (int)LanguagePriority;
@@ -1634,7 +1634,7 @@ namespace LivetPMS.ViewModels
             if (newWI.wiWorkInstructionCode.Length != 0 && newWI.wiEmbCode.Length != 0 && newWI.wiPlanCount != 0 && newWI.DesignPath.Length != 0 && File.Exists(newWI.DesignPath)) //作成
             {
                 MainWorkInstructionList.Add(newWI);
-                SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
             }
 
             ucWorkInstructionList.SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
@@ -1676,7 +1676,7 @@ namespace LivetPMS.ViewModels
                 ucDirection.JobTimeOut(ref selectitem,ref item);
             }
             // The list is saved after every edit, even if the dialog was cancelled.
-            SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
             ucDirection.UpdateUserControlGridView(false);
         }
         //Edit
@@ -1786,7 +1786,7 @@ namespace LivetPMS.ViewModels
                             Calculation.ExpectedTimeMinOutMachine(MainWorkInstruction.cSth, ref workInstruction, MachineData, MainFrameDataList);
                         }
 
-                        SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
+                        SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
                     }
                 }
                 else
@@ -1826,7 +1826,7 @@ namespace LivetPMS.ViewModels
                     // The item is removed from the direction rows first and from the main list
                     // second, and then the list is saved.
                     MainWorkInstructionList.Remove(MainWorkInstruction);
-                    SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
+                    SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
                 }
             }
             ucDirection.UpdateUserControlGridView(false);

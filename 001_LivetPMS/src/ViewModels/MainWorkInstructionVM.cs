@@ -368,7 +368,7 @@ namespace LivetPMS.ViewModels
                 MainVM.ucDirection.UpdateUserControlGridView(false);
 
                 // 指示書リストのシリアライズ
-                SerializeClass.Deserialize(4, MainVM.MainWorkInstructionList);
+                SerializeClass.Serialize(4, MainVM.MainWorkInstructionList);
             }
 
             // 現在のソート方法で並び替える

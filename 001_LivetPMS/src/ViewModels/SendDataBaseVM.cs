@@ -74,7 +74,7 @@ namespace LivetPMS.ViewModels
         /// </summary>
         public void CloseWindow()
         {
-            SerializeClass.Deserialize(CodeSerialAndDeserial.MakerThreadDatas, mainVM.AllMakerThreadDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas, mainVM.AllMakerThreadDataList);
             mainVM.ViewModelSendDataBase = null;
             mainVM.IsShowDataBaseWindow = true;
         }
@@ -127,7 +127,7 @@ namespace LivetPMS.ViewModels
             if (thread.ThreadNumber != 0)
             {
                 mainVM.MainThreadDataList.Add(thread);
-                SerializeClass.Deserialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
             }
         }
 
@@ -138,7 +138,7 @@ namespace LivetPMS.ViewModels
             MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Caution, Resources.SendDataBaseVM_DialogMessage_Caution_ThreadEdit, SoundPlay.Asterisk);
             // The dialog writes OK into the entry itself; Cancel leaves it untouched.
             ShowThreadDialog(SelectedThread);
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
         }
 
         private void ShowThreadDialog(ThreadData thread)
@@ -225,7 +225,7 @@ namespace LivetPMS.ViewModels
                 list.Add(frame);
             else
                 list[list.IndexOf(editFrameOrigin)] = frame;
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllFramDatas, list);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllFramDatas, list);
             SelectedFrame = frame;
         }
 
@@ -344,7 +344,7 @@ namespace LivetPMS.ViewModels
                 list.Add(fabric);
             else
                 list[list.IndexOf(editFabricOrigin)] = fabric;
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllFabricDatas, list);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllFabricDatas, list);
             SelectedFabric = fabric;
         }
 
@@ -395,7 +395,7 @@ namespace LivetPMS.ViewModels
             if (subMaterial.FactoryCode != string.Empty)
             {
                 mainVM.MainSubMaterialDataList.Add(subMaterial);
-                SerializeClass.Deserialize(CodeSerialAndDeserial.AllSubMaterialDatas, mainVM.MainSubMaterialDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas, mainVM.MainSubMaterialDataList);
             }
         }
 
@@ -404,7 +404,7 @@ namespace LivetPMS.ViewModels
             if (SelectedSubMaterial == null)
                 return;
             Messenger.Raise(new TransitionMessage(new SendDB_SubMaterialDialogVM(SelectedSubMaterial, mainVM), SubMaterialDialogKey));
-            SerializeClass.Deserialize(CodeSerialAndDeserial.AllSubMaterialDatas, mainVM.MainSubMaterialDataList);
+            SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas, mainVM.MainSubMaterialDataList);
         }
 
         #endregion
@@ -458,7 +458,7 @@ namespace LivetPMS.ViewModels
             if (result == MessageDialogResult.Affirmative)
             {
                 list.Remove(item);
-                SerializeClass.Deserialize(listId, list);
+                SerializeClass.Serialize(listId, list);
             }
         }
 

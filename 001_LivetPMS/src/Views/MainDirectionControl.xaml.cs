@@ -174,7 +174,7 @@ namespace LivetPMS.Views
             if (board.Drop(row, wi, DirectionBoard.MachineOf(row, mainVM.MainEmbMachineList), mainVM.MainFrameDataList))
             {
                 UpdateUserControlGridView(false);
-                SerializeClass.Deserialize(CodeSerialAndDeserial.WorkInstructionDatas, mainVM.MainWorkInstructionList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, mainVM.MainWorkInstructionList);
                 if (mainVM.ucWorkInstructionList != null)
                     mainVM.ucWorkInstructionList.SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
             }
