@@ -43,7 +43,7 @@ namespace LivetPMS.Models
     /// </summary>
     public enum WorkInstructionStatusEnum
     {
-        /// <summary>Confirmed on the board; MainVM writes the same value as 8 //Direction.</summary>
+        /// <summary>Confirmed on the board (//Direction).</summary>
         ReadOnlyStaff = 8
     }
 

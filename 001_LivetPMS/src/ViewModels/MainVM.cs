@@ -713,7 +713,7 @@ namespace LivetPMS.ViewModels
 
             // Only SettingConfirmMode 1 skips this block. For other values the toggle starts
             // false, so this flips it to ON and updates the indicator to match.
-            if (Settings.Default.SettingConfirmMode != 1)
+            if (Settings.Default.SettingConfirmMode != (int)ConfirmModeEnum.Normal)
             {
                 if (IsConfirmModeToggleCheck)
                 {
@@ -1268,7 +1268,7 @@ namespace LivetPMS.ViewModels
                                 now_num++;
 
                                 if (Select.wiStatus == 0)
-                                    Select.wiStatus = 8;//Direction
+                                    Select.wiStatus = (int)WorkInstructionStatusEnum.ReadOnlyStaff;//Direction
                             }
                         }
                     }, () =>
@@ -1307,7 +1307,7 @@ namespace LivetPMS.ViewModels
                             now_num++;
 
                             if (Select.wiStatus == 0)
-                                Select.wiStatus = 8;//Direction
+                                Select.wiStatus = (int)WorkInstructionStatusEnum.ReadOnlyStaff;//Direction
                         }
                     }, x =>
                     {
@@ -1361,7 +1361,7 @@ namespace LivetPMS.ViewModels
                                 now_num++;
 
                                 if (Select.wiStatus == 0)
-                                    Select.wiStatus = 8;//Direction
+                                    Select.wiStatus = (int)WorkInstructionStatusEnum.ReadOnlyStaff;//Direction
                             }
                         }
                     }, () =>
@@ -1552,7 +1552,7 @@ namespace LivetPMS.ViewModels
                                 MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_EditDesign_Format, SoundPlay.Hand);
                                 flag = false;
                             }
-                            else if (speedJudge == 10 && bytes.Length < 69632) //hp1形式に対してファイルサイズが最低ブロック数より小さければエラー
+                            else if (speedJudge == 10 && bytes.Length < Hp1File.DataOffset) //hp1形式に対してファイルサイズが最低ブロック数より小さければエラー
                             {
                                 MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_OpenHp1, SoundPlay.Hand);
                                 flag = false;
@@ -1764,12 +1764,12 @@ namespace LivetPMS.ViewModels
                                 fs.Close();
                             }
 
-                            byte[] mHeader = new byte[4096];
+                            byte[] mHeader = new byte[Hp1File.HeaderSize];
                             Buffer.BlockCopy(bytes, 0, mHeader, 0, mHeader.Length);
                             oSth.Hp1HeaderUpdate(mHeader);
 
-                            byte[] mDesignData = new byte[bytes.Length - 69632];
-                            Buffer.BlockCopy(bytes, 69632, mDesignData, 0, mDesignData.Length);
+                            byte[] mDesignData = new byte[bytes.Length - Hp1File.DataOffset];
+                            Buffer.BlockCopy(bytes, Hp1File.DataOffset, mDesignData, 0, mDesignData.Length);
                             oSth.HoleConversion(mDesignData);
 
                             WorkInstruction workInstruction = MainWorkInstruction;

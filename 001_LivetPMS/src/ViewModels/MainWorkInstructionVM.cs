@@ -368,7 +368,7 @@ namespace LivetPMS.ViewModels
                 MainVM.ucDirection.UpdateUserControlGridView(false);
 
                 // 指示書リストのシリアライズ
-                SerializeClass.Serialize(4, MainVM.MainWorkInstructionList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainVM.MainWorkInstructionList);
             }
 
             // 現在のソート方法で並び替える
@@ -568,7 +568,7 @@ namespace LivetPMS.ViewModels
             stitch.Clean();
 
             // HDR解析用バイナリ
-            byte[] parseHeaderBinary = new byte[4096];
+            byte[] parseHeaderBinary = new byte[Hp1File.HeaderSize];
 
             // ステッチ解析用バイナリ
             byte[] parseStitchBinary;
@@ -578,8 +578,8 @@ namespace LivetPMS.ViewModels
             stitch.Hp1HeaderUpdate(parseHeaderBinary);
 
             // ステッチ情報を解析
-            parseStitchBinary = new byte[Pasre.Length - 69632];
-            Buffer.BlockCopy(Pasre, 69632, parseStitchBinary, 0, parseStitchBinary.Length);
+            parseStitchBinary = new byte[Pasre.Length - Hp1File.DataOffset];
+            Buffer.BlockCopy(Pasre, Hp1File.DataOffset, parseStitchBinary, 0, parseStitchBinary.Length);
             stitch.HoleConversion(parseStitchBinary);
 
             // 総ステッチ数などを解析し、プラン予定時間などを更新させる

@@ -486,7 +486,7 @@ namespace LivetPMS.ViewModels
                     // Initialize is queued to the dispatcher, so it has not run yet when the next
                     // line is called.
                     Initialize();
-                    SerializeClass.Serialize(6, mainVM.MainReportList);
+                    SerializeClass.Serialize(CodeSerialAndDeserial.AllReportDatas, mainVM.MainReportList);
                 }
             }
         }

@@ -510,7 +510,7 @@ namespace LivetPMS.ViewModels
                 }
                 // The renamed list is persisted under id 1, the same id BuiltInLoad uses for the
                 // thread list.
-                SerializeClass.Serialize(1, TempThreadDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, TempThreadDataList);
                 Settings.Default.SettingThreadDataLabel_Original = UserThreadName;
                 Settings.Default.Save();
             }
@@ -639,7 +639,7 @@ namespace LivetPMS.ViewModels
 
                 // The rebuilt list replaces the old one before it is persisted under id 5.
                 mainVM.AllMakerThreadDataList = TempThreadDataListBase;
-                SerializeClass.Serialize(5, mainVM.AllMakerThreadDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas, mainVM.AllMakerThreadDataList);
             }
         }
 
@@ -780,11 +780,11 @@ namespace LivetPMS.ViewModels
 
                 // The ids as used in this class are 1 thread, 2 frame, 3 fabric, 5 maker thread
                 // and 7 sub-material.
-                SerializeClass.Serialize(1, mainVM.MainThreadDataList);
-                SerializeClass.Serialize(2, mainVM.MainFrameDataList);
-                SerializeClass.Serialize(3, mainVM.MainFabricDataList);
-                SerializeClass.Serialize(5, mainVM.AllMakerThreadDataList);
-                SerializeClass.Serialize(7, mainVM.MainSubMaterialDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllFramDatas, mainVM.MainFrameDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllFabricDatas, mainVM.MainFabricDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.MakerThreadDatas, mainVM.AllMakerThreadDataList);
+                SerializeClass.Serialize(CodeSerialAndDeserial.AllSubMaterialDatas, mainVM.MainSubMaterialDataList);
             }
         }
 
