@@ -876,8 +876,7 @@ namespace LivetPMS.Models
             {
                 //刺繍針数で判定
                 Int64 itemp = nowStitchCount / (Int64)wi.DesignStitchRepCount;
-                Int64 x2 = wi.DesignWorkingTime * itemp;
-                x += x2;
+                x += wi.DesignWorkingTime * itemp;
 
             }
             // Setup is charged per remaining piece, and reserved time once. For example, plan 10,

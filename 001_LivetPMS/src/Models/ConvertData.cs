@@ -12,8 +12,7 @@ namespace LivetPMS.Models
 				// Any failure while building the icon yields null, so callers must allow for a
 				// null result.
 				Rectangle r = new Rectangle() { Width = size, Height = size, Fill = brush };
-				VisualBrush v = new VisualBrush() { Stretch = Stretch.Fill, Visual = visual };
-				r.OpacityMask = v;
+				r.OpacityMask = new VisualBrush() { Stretch = Stretch.Fill, Visual = visual };
 				return r;
 			}
 			catch

@@ -65,8 +65,7 @@ namespace LivetPMS.Models
                 }
                 string address = tcp.Client.RemoteEndPoint.ToString();
                 Log(string.Format(Resources.Log_AcceptOpen, address), false);
-                ClientTcpIp client = null;
-                client = new ClientTcpIp(++lastID, tcp)
+                ClientTcpIp client = new ClientTcpIp(++lastID, tcp)
                 {
                     Machines = mainVM.MainEmbMachineList,
                     WorkInstructions = mainVM.MainWorkInstructionList,

@@ -25,8 +25,7 @@ namespace LivetPMS.ValueConverter
                 var _enum = (LanguageEnum)Enum.ToObject(typeof(LanguageEnum), value);
                 if (Enum.IsDefined(typeof(LanguageEnum), _enum))
                 {
-                    var type = _enum;
-                    switch (type)
+                    switch (_enum)
                     {
                         case LanguageEnum.ENGLISH:
                             return LanguageEnum.ENGLISH.ToString();

@@ -25,8 +25,7 @@ namespace LivetPMS.ValueConverter
                 var _enum = (SettingMirrorEnum) Enum.ToObject(typeof (SettingMirrorEnum), value);
                 if (Enum.IsDefined(typeof (SettingMirrorEnum), _enum))
                 {
-                    var type = _enum;
-                    switch (type)
+                    switch (_enum)
                     {
                         case SettingMirrorEnum.NORMAL:
                             return Resources.DesignEdit_Setting_Mirror_Normal;

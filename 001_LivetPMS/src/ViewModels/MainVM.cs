@@ -1637,7 +1637,7 @@ namespace LivetPMS.ViewModels
                 SerializeClass.Serialize(CodeSerialAndDeserial.WorkInstructionDatas, MainWorkInstructionList);
             }
 
-            ucWorkInstructionList.SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+            ucWorkInstructionList.SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
             ucDirection.UpdateUserControlGridView(false);
         }
         //Create用

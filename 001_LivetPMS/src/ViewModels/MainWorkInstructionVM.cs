@@ -88,7 +88,7 @@ namespace LivetPMS.ViewModels
                 Settings.Default.SettingSorting_WorkInstruction = 0;
                 Settings.Default.SettingSorting_WorkInstruction |= 0b10000000; // Code
                 Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
             });
             }
         }
@@ -108,7 +108,7 @@ namespace LivetPMS.ViewModels
                     // ORing zero leaves bit 0 clear, which is what marks descending; code
                     // descending stores 0x80 = 128.
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -126,7 +126,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b01000000; // DesignName
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -144,7 +144,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b01000000; // DesignName
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -162,7 +162,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00100000; // FinishDate
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -180,7 +180,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00100000; // FinishDate
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -198,7 +198,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00010000; // Frame
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -216,7 +216,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00010000; // Frame
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -234,7 +234,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00001000; // Fabric
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -252,7 +252,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00001000; // Fabric
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -272,7 +272,7 @@ namespace LivetPMS.ViewModels
                     // must hold at least nine bits for this key to survive.
                     Settings.Default.SettingSorting_WorkInstruction |= 0b100000000; // Time
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000001; // Ascending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -290,7 +290,7 @@ namespace LivetPMS.ViewModels
                     Settings.Default.SettingSorting_WorkInstruction = 0;
                     Settings.Default.SettingSorting_WorkInstruction |= 0b100000000; // Time
                     Settings.Default.SettingSorting_WorkInstruction |= 0b00000000; // Descending
-                    SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+                    SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
                 });
             }
         }
@@ -372,7 +372,7 @@ namespace LivetPMS.ViewModels
             }
 
             // 現在のソート方法で並び替える
-            SortWorkInstructionList((int)Settings.Default.SettingSorting_WorkInstruction);
+            SortWorkInstructionList(Settings.Default.SettingSorting_WorkInstruction);
         }
 
         /// <summary>

@@ -267,7 +267,7 @@ namespace LivetPMS.ViewModels
                 // The pie control binds to the same ChartItems instance that chartUpdate refills,
                 // so it has to keep this DataContext and not take a new collection.
                 ViewInstance = (LivetPMS.Views.frmReport)x;
-                ((FrameworkElement)ViewInstance.ChartWorkInstructionRate).DataContext = ChartItems;
+                ViewInstance.ChartWorkInstructionRate.DataContext = ChartItems;
             }
         }
 
@@ -480,8 +480,7 @@ namespace LivetPMS.ViewModels
 
                     foreach (Report item in willDeleteList)
                     {
-                        Report itemx = item as Report;
-                        mainVM.MainReportList.Remove(itemx);
+                        mainVM.MainReportList.Remove(item);
                     }
                     // Initialize is queued to the dispatcher, so it has not run yet when the next
                     // line is called.
@@ -1989,8 +1988,8 @@ namespace LivetPMS.ViewModels
             {
                 Title = LivetPMS.Properties.Resources.Report_Header_Date,
                 Position = AxisPosition.Bottom,
-                Minimum = DateTimeAxis.ToDouble(startTime),
-                Maximum = DateTimeAxis.ToDouble(endTime),
+                Minimum = startTime,
+                Maximum = endTime,
                 StringFormat = "yyyy/MM/dd",
             };
 
@@ -2046,8 +2045,7 @@ namespace LivetPMS.ViewModels
                 // first pass the span is 0 and nothing is added.
                 for (int i = 1; i < temp.TotalDays; i++)
                 {
-                    DateTime tempDate = tempStart.AddDays(i);
-                    tempSeries.Points.Add(new DataPoint(DateTimeAxis.ToDouble(tempDate), 0));
+                    tempSeries.Points.Add(new DataPoint(DateTimeAxis.ToDouble(tempStart.AddDays(i)), 0));
                 }
 
                 tempSeries.Points.Add(new DataPoint(DateTimeAxis.ToDouble(item), tempSum));

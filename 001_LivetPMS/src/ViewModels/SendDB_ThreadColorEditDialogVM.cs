@@ -318,9 +318,7 @@ namespace LivetPMS.ViewModels
 
         private void tabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            int ptr = ViewInstance.tabControl.SelectedIndex;
-
-            switch (ptr)
+            switch (ViewInstance.tabControl.SelectedIndex)
             {
                 case 0:
                     ViewInstance.btnOriginalOk.Visibility = Visibility.Visible;
@@ -437,8 +435,7 @@ namespace LivetPMS.ViewModels
 
                     if ((BarcodeString.Length != 0) && (CharCount != 0) && (CharCount > 0) && (BarcodeString.Length >= CharCount + Settings.Default.SettingThreadEdittingBarcodeStartChar_Name))
                     {
-                        string str1 = BarcodeString.Substring(Settings.Default.SettingThreadEdittingBarcodeStartChar_Name, CharCount);
-                        ThreadData.FreeName = str1;
+                        ThreadData.FreeName = BarcodeString.Substring(Settings.Default.SettingThreadEdittingBarcodeStartChar_Name, CharCount);
                     }
                     else
                     {
@@ -464,8 +461,7 @@ namespace LivetPMS.ViewModels
                     }
                     if ((BarcodeString.Length != 0) && (CharCount != 0) && (CharCount > 0) && (BarcodeString.Length >= CharCount + Settings.Default.SettingThreadEdittingBarcodeStartChar_FactoryCode))
                     {
-                        string str1 = BarcodeString.Substring(Settings.Default.SettingThreadEdittingBarcodeStartChar_FactoryCode, CharCount);
-                        ThreadData.FactoryCode = str1;
+                        ThreadData.FactoryCode = BarcodeString.Substring(Settings.Default.SettingThreadEdittingBarcodeStartChar_FactoryCode, CharCount);
                     }
                     else
                     {
@@ -695,8 +691,7 @@ namespace LivetPMS.ViewModels
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 System.Windows.Media.Color wpfColor = System.Windows.Media.Color.FromArgb(dlg.Color.A, dlg.Color.R, dlg.Color.G, dlg.Color.B);
-                string str = ToHexadecimal(wpfColor);
-                ThreadData.Color = (UInt32)Convert.ToInt32(str, 16);
+                ThreadData.Color = (UInt32)Convert.ToInt32(ToHexadecimal(wpfColor), 16);
             }
         }
 

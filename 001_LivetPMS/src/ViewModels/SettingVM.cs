@@ -299,8 +299,7 @@ namespace LivetPMS.ViewModels
                         if (mainVM.ConfirmMode != ConfirmModeEnum.Normal) {
                             mainVM.IsConfirmModeToggleCheck = true;
                             mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_ON;
-                            var n = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
-                            mainVM.ToggleCheckVisualBrush.Visual = n;
+                            mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
                             mainVM.ToggleCheckFill = Application.Current.FindResource("CheckmarkFill") as Brush;
 
                             // Work instructions are renumbered from 1 within each direction in
@@ -322,8 +321,7 @@ namespace LivetPMS.ViewModels
                             mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_OFF;
                             mainVM.IsConfirmModeToggleCheck = false;
                             mainVM.ToggleCheckVisualBrush.Stretch = Stretch.Fill;
-                            var n = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
-                            mainVM.ToggleCheckVisualBrush.Visual = n;
+                            mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
                             mainVM.ToggleCheckFill = Application.Current.FindResource("BlackBrush") as Brush;
                         }
                         Settings.Default.Save();
@@ -1119,8 +1117,7 @@ namespace LivetPMS.ViewModels
             if (ConfirmMode != ConfirmModeEnum.Normal) {
                 mainVM.IsConfirmModeToggleCheck = true;
                 mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_ON;
-                var n = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
-                mainVM.ToggleCheckVisualBrush.Visual = n;
+                mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
                 mainVM.ToggleCheckFill = Application.Current.FindResource("CheckmarkFill") as Brush;
 
                 foreach (BindingDirection Dir in mainVM.ucDirection.DirectionItems) {
@@ -1138,8 +1135,7 @@ namespace LivetPMS.ViewModels
                 mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_OFF;
                 mainVM.IsConfirmModeToggleCheck = false;
                 mainVM.ToggleCheckVisualBrush.Stretch = Stretch.Fill;
-                var n = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
-                mainVM.ToggleCheckVisualBrush.Visual = n;
+                mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
                 mainVM.ToggleCheckFill = Application.Current.FindResource("BlackBrush") as Brush;
             }
 
@@ -1440,8 +1436,7 @@ namespace LivetPMS.ViewModels
             if (mainVM.ConfirmMode != ConfirmModeEnum.Normal) {
                 mainVM.IsConfirmModeToggleCheck = true;
                 mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_ON;
-                var n = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
-                mainVM.ToggleCheckVisualBrush.Visual = n;
+                mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick") as Visual;
                 mainVM.ToggleCheckFill = Application.Current.FindResource("CheckmarkFill") as Brush;
 
                 foreach (BindingDirection Dir in mainVM.ucDirection.DirectionItems) {
@@ -1458,8 +1453,7 @@ namespace LivetPMS.ViewModels
                 mainVM.ToggleCheckLabel = Resources.MenuItem_ToggleCheck_OFF;
                 mainVM.IsConfirmModeToggleCheck = false;
                 mainVM.ToggleCheckVisualBrush.Stretch = Stretch.Fill;
-                var n = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
-                mainVM.ToggleCheckVisualBrush.Visual = n;
+                mainVM.ToggleCheckVisualBrush.Visual = Application.Current.FindResource("appbar_checkmark_thick_unchecked") as Visual;
                 mainVM.ToggleCheckFill = Application.Current.FindResource("BlackBrush") as Brush;
             }
 
