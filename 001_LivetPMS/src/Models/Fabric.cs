@@ -183,20 +183,20 @@ namespace LivetPMS.Models
             }
         }
 
-        private String _Comment1 = "";
+        private String _Comment = "";
         public String Comment
         {
             get
             {
-                return _Comment1;
+                return _Comment;
             }
             set
             {
-                if (_Comment1 == value)
+                if (_Comment == value)
                 {
                     return;
                 }
-                _Comment1 = value;
+                _Comment = value;
                 RaisePropertyChanged();
             }
         }

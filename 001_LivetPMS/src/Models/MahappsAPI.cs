@@ -22,23 +22,23 @@ namespace LivetPMS.Models
         /// <summary>
         /// A message with one button, after the sound if one is given.
         /// </summary>
-        public static MessageDialogResult ShowModalMessageExterna(MetroWindow window, string title, string message, SoundPlay? sound = null)
+        public static MessageDialogResult ShowModalMessageExternal(MetroWindow window, string title, string message, SoundPlay? sound = null)
         {
-            return ShowModalMessageExterna(window, title, message, MessageDialogStyle.Affirmative, null, sound);
+            return ShowModalMessageExternal(window, title, message, MessageDialogStyle.Affirmative, null, sound);
         }
 
         /// <summary>
         /// A question with Yes and No buttons (texts from the settings), after the sound.
         /// </summary>
-        public static MessageDialogResult ShowModalMessageExterna(MetroWindow window, string title, string message, MetroDialogSettings settings, SoundPlay sound)
+        public static MessageDialogResult ShowModalMessageExternal(MetroWindow window, string title, string message, MetroDialogSettings settings, SoundPlay sound)
         {
-            return ShowModalMessageExterna(window, title, message, MessageDialogStyle.AffirmativeAndNegative, settings, sound);
+            return ShowModalMessageExternal(window, title, message, MessageDialogStyle.AffirmativeAndNegative, settings, sound);
         }
 
         /// <summary>
         /// A message with the buttons the style asks for, after the sound if one is given.
         /// </summary>
-        public static MessageDialogResult ShowModalMessageExterna(MetroWindow window, string title, string message, MessageDialogStyle style, MetroDialogSettings settings, SoundPlay? sound = null)
+        public static MessageDialogResult ShowModalMessageExternal(MetroWindow window, string title, string message, MessageDialogStyle style, MetroDialogSettings settings, SoundPlay? sound = null)
         {
             if (sound == SoundPlay.Asterisk)
             {

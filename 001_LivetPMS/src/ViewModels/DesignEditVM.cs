@@ -349,12 +349,12 @@ namespace LivetPMS.ViewModels
         {
             if (ThreadBlocks.Count > Hp1File.MaxThreads)
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.DesignEdit_DialogMessage_Title_Error, Resources.DesignEdit_DialogMessage_ThreadChangeCountError, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.DesignEdit_DialogMessage_Title_Error, Resources.DesignEdit_DialogMessage_ThreadChangeCountError, SoundPlay.Hand);
                 return;
             }
             if (ThreadBlocks.Any(x => x.Thread == null))
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.DesignEdit_DialogMessage_NotSelectedThread, Resources.DesignEdit_DialogMessage_NotSelectedThread2, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.DesignEdit_DialogMessage_NotSelectedThread, Resources.DesignEdit_DialogMessage_NotSelectedThread2, SoundPlay.Hand);
                 return;
             }
 
@@ -409,7 +409,7 @@ namespace LivetPMS.ViewModels
             ViewInstance = x as frmDesignEdit;
             if (error != 0)
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_DesignDataErrorByClose, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_DesignDataErrorByClose, SoundPlay.Hand);
                 Close();
             }
         }

@@ -750,7 +750,7 @@ namespace LivetPMS.ViewModels
             {
                 if (!SerializeClass.SerializeCertification())//if this pc status is lock
                 {
-                    MahappsAPI.ShowModalMessageExterna(Metro, Properties.Resources.MessageBox_Title_Certification
+                    MahappsAPI.ShowModalMessageExternal(Metro, Properties.Resources.MessageBox_Title_Certification
                         , Properties.Resources.MessageBox_Msg_CertificationUnlock01 + "\r\n" + Properties.Resources.MessageBox_Msg_CertificationUnlock02);
 
                     if (ViewModelSettingVM != null)
@@ -1128,7 +1128,7 @@ namespace LivetPMS.ViewModels
                     // Assigning false here runs the IsConnect setter, which saves the setting and
                     // refreshes the dependent commands.
                     IsConnect = IsConnect ^ IsConnect;
-                    MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Wait, Properties.Resources.MessageBox_Msg_ConnectionStartingWait);
+                    MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Wait, Properties.Resources.MessageBox_Msg_ConnectionStartingWait);
                     return;
                 }
 
@@ -1217,7 +1217,7 @@ namespace LivetPMS.ViewModels
         {
             if (ViewInstance != null)
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Caution, Properties.Resources.MessageBox_Msg_Restart_App);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Caution, Properties.Resources.MessageBox_Msg_Restart_App);
             }
             switch (LanguagePriority)
             {
@@ -1404,7 +1404,7 @@ namespace LivetPMS.ViewModels
         {
 
 
-            if (MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Confirmation, Properties.Resources.MessageBox_Msg_EditTask_Releases, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
+            if (MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Confirmation, Properties.Resources.MessageBox_Msg_EditTask_Releases, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
             {
                 AffirmativeButtonText = Properties.Resources.MessageBox_Button_Yes,
                 NegativeButtonText = Properties.Resources.MessageBox_Button_No,
@@ -1449,7 +1449,7 @@ namespace LivetPMS.ViewModels
         public void ConfirmClear()
         {
 
-            if (MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Confirmation, Properties.Resources.MessageBox_Msg_EditTask_Clear, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
+            if (MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Confirmation, Properties.Resources.MessageBox_Msg_EditTask_Clear, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
             {
                 AffirmativeButtonText = Properties.Resources.MessageBox_Button_Yes,
                 NegativeButtonText = Properties.Resources.MessageBox_Button_No,
@@ -1546,21 +1546,21 @@ namespace LivetPMS.ViewModels
                         {
                             // A result of -1 means the format is not recognised. A result of 10 is
                             // the hp1 case checked against the minimum size below.
-                            int speedJudge = sth.dataFormatJudge(0, bytes);
-                            if (speedJudge == -1)
+                            int dataFormat = sth.dataFormatJudge(0, bytes);
+                            if (dataFormat == -1)
                             {
-                                MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_EditDesign_Format, SoundPlay.Hand);
+                                MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_EditDesign_Format, SoundPlay.Hand);
                                 flag = false;
                             }
-                            else if (speedJudge == 10 && bytes.Length < Hp1File.DataOffset) //hp1形式に対してファイルサイズが最低ブロック数より小さければエラー
+                            else if (dataFormat == 10 && bytes.Length < Hp1File.DataOffset) //hp1形式に対してファイルサイズが最低ブロック数より小さければエラー
                             {
-                                MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_OpenHp1, SoundPlay.Hand);
+                                MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_OpenHp1, SoundPlay.Hand);
                                 flag = false;
                             }
                         }
                         catch
                         {
-                            MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_DesignDataErrorByClose, SoundPlay.Hand);
+                            MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Error, Properties.Resources.MessageBox_Msg_DesignDataErrorByClose, SoundPlay.Hand);
                             flag = false;
                         }
                     }
@@ -1661,7 +1661,7 @@ namespace LivetPMS.ViewModels
             if (MainWorkInstruction.wiMachineName != string.Empty)
             {
                 item = ucDirection.DirectionItems.Where(x => x.MachineName == MainWorkInstruction.wiMachineName).FirstOrDefault();
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, selectitem.wiWorkInstructionCode, Properties.Resources.MessageBox_Msg_WorkInstructionEdittingMac);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, selectitem.wiWorkInstructionCode, Properties.Resources.MessageBox_Msg_WorkInstructionEdittingMac);
             }
 
             using (WorkInstructionEditVM viewModel = new WorkInstructionEditVM(selectitem, this))
@@ -1713,7 +1713,7 @@ namespace LivetPMS.ViewModels
 
                 if (MainWorkInstruction.wiStatus == 1)
                 {
-                    if (MahappsAPI.ShowModalMessageExterna(Metro, Properties.Resources.MessageBox_Title_Warning, Properties.Resources.MessageBox_Msg_DeleteTask_ForceDeletion, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
+                    if (MahappsAPI.ShowModalMessageExternal(Metro, Properties.Resources.MessageBox_Title_Warning, Properties.Resources.MessageBox_Msg_DeleteTask_ForceDeletion, MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
                     {
                         AffirmativeButtonText = Properties.Resources.MessageBox_Button_Yes,
                         NegativeButtonText = Properties.Resources.MessageBox_Button_No,
@@ -1729,10 +1729,10 @@ namespace LivetPMS.ViewModels
                         // state is left for that client to change.
                         if (matchMachine != null)
                         {
-                            var cList = ThreadClientMachineList.Where(x => x.ID == matchMachine.IdentificationNumber).FirstOrDefault();
-                            if (cList != null)
+                            var client = ThreadClientMachineList.Where(x => x.ID == matchMachine.IdentificationNumber).FirstOrDefault();
+                            if (client != null)
                             {
-                                cList.SendCancelDesign(MainWorkInstruction);
+                                client.SendCancelDesign(MainWorkInstruction);
                                 ucDirection.UpdateUserControlGridView(false);
                                 return;
                             }
@@ -1791,13 +1791,13 @@ namespace LivetPMS.ViewModels
                 }
                 else
                 {
-                    MahappsAPI.ShowModalMessageExterna(ViewInstance, Properties.Resources.MessageBox_Title_Warning, Properties.Resources.MessageBox_Msg_DeleteTask_NonStatus);
+                    MahappsAPI.ShowModalMessageExternal(ViewInstance, Properties.Resources.MessageBox_Title_Warning, Properties.Resources.MessageBox_Msg_DeleteTask_NonStatus);
                 }
             }
             else
             {
 
-                if (MahappsAPI.ShowModalMessageExterna(Metro, Properties.Resources.MessageBox_Title_Warning, string.Format(Properties.Resources.MessageBox_Msg_DeleteTask_Item,MainWorkInstruction.wiWorkInstructionCode), MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
+                if (MahappsAPI.ShowModalMessageExternal(Metro, Properties.Resources.MessageBox_Title_Warning, string.Format(Properties.Resources.MessageBox_Msg_DeleteTask_Item,MainWorkInstruction.wiWorkInstructionCode), MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
                 {
                     AffirmativeButtonText = Properties.Resources.MessageBox_Button_Yes,
                     NegativeButtonText = Properties.Resources.MessageBox_Button_No,

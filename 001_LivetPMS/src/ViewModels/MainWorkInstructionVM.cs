@@ -517,7 +517,7 @@ namespace LivetPMS.ViewModels
             }
 
             // 元データを保存しておく
-            WorkInstruction Purg = MainVM.MainWorkInstruction;
+            WorkInstruction Selected = MainVM.MainWorkInstruction;
 
             // リプリカに値が入っているはずなので、ここを変更できない状態にしておく
             MainVM.MainWorkInstructionList.Clear();
@@ -530,7 +530,7 @@ namespace LivetPMS.ViewModels
             }
 
             // 選択状態を解除されてしまっているので再度合わせる
-            MainVM.MainWorkInstruction = Purg;
+            MainVM.MainWorkInstruction = Selected;
         }
 
         /// <summary>

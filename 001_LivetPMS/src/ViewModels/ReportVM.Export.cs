@@ -14,7 +14,7 @@ namespace LivetPMS.ViewModels
         {
             if (!ReportExport.Write(fileName, ViewReportList, ReportColumn.List()))
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_EditDesign_Format, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_EditDesign_Format, SoundPlay.Hand);
             }
         }
     }

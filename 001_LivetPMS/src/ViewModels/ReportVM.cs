@@ -407,7 +407,7 @@ namespace LivetPMS.ViewModels
 
             if (tempReport == null)
             {
-                MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_InvalidData, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_InvalidData, SoundPlay.Hand);
                 return;
             }
 
@@ -456,7 +456,7 @@ namespace LivetPMS.ViewModels
 
             if (SelectedViewReportList.Count != 0)
             {
-                var dialogresult = MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DeleteChoiceItem,
+                var dialogresult = MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DeleteChoiceItem,
                                                                              MessageDialogStyle.AffirmativeAndNegative, new MetroDialogSettings()
                                                                              {
                                                                                  AffirmativeButtonText = Resources.MessageBox_Button_Yes,
@@ -1980,10 +1980,10 @@ namespace LivetPMS.ViewModels
             }
 
             // graph生成
-            var expl = tempViewBindReportList.OrderBy(x => x.Date);
+            var sortedReports = tempViewBindReportList.OrderBy(x => x.Date);
             // The axis spans the earliest to the latest report date, including time of day.
-            double endTime = DateTimeAxis.ToDouble(expl.Max(x => x.Date));
-            double startTime = DateTimeAxis.ToDouble(expl.Min(x => x.Date));
+            double endTime = DateTimeAxis.ToDouble(sortedReports.Max(x => x.Date));
+            double startTime = DateTimeAxis.ToDouble(sortedReports.Min(x => x.Date));
             var dateAxis = new DateTimeAxis
             {
                 Title = LivetPMS.Properties.Resources.Report_Header_Date,
@@ -2006,14 +2006,14 @@ namespace LivetPMS.ViewModels
             var tempSeries = new LineSeries();
             tempSeries.BrokenLineStyle = LineStyle.Automatic;
 
-            List<DateTime> NameList = new List<DateTime>();
+            List<DateTime> DateList = new List<DateTime>();
             // Midnight-rounded dates are used as keys. The first one is seeded, and duplicates are
             // skipped, so each calendar day appears once.
-            NameList.Add(RoundDown(tempViewBindReportList[0].Date, (TimeSpan.FromDays(1))));
+            DateList.Add(RoundDown(tempViewBindReportList[0].Date, (TimeSpan.FromDays(1))));
             foreach (var item in tempViewBindReportList)
             {
                 bool CanAdd = true;
-                foreach (var item2 in NameList)
+                foreach (var item2 in DateList)
                 {
                     if (item2 == RoundDown(item.Date, (TimeSpan.FromDays(1))))
                     {
@@ -2023,15 +2023,15 @@ namespace LivetPMS.ViewModels
                 }
                 if (CanAdd)
                 {
-                    NameList.Add(RoundDown(item.Date, (TimeSpan.FromDays(1))));
+                    DateList.Add(RoundDown(item.Date, (TimeSpan.FromDays(1))));
                 }
             }
             // The gap fill below depends on ascending order. Dates are collected in list order, so
             // without this sort the spans could be negative and no zero points would be added.
-            NameList.Sort();
+            DateList.Sort();
 
-            var tempStart = NameList[0];
-            foreach (var item in NameList)
+            var tempStart = DateList[0];
+            foreach (var item in DateList)
             {
                 // Sums the completion count of every report on that calendar day.
                 int tempSum = (from x in tempViewBindReportList

@@ -238,9 +238,9 @@ namespace LivetPMS.ViewModels
                 }
             }
             // 入力した資材コードが生地コードと重なる場合、入力不可
-            foreach (Fabric fDArray in mainVM.MainFabricDataList)
+            foreach (Fabric fabric in mainVM.MainFabricDataList)
             {
-                if (SubMaterialData.FactoryCode == fDArray.FactoryCode)
+                if (SubMaterialData.FactoryCode == fabric.FactoryCode)
                 {
                     return false;
                 }
@@ -264,7 +264,7 @@ namespace LivetPMS.ViewModels
 
             // Any edit on the clone re-evaluates whether Update can run, since the OK command
             // otherwise only polls its CanExecute.
-            SubMaterialData.PropertyChanged += FabricDataEventChanged;
+            SubMaterialData.PropertyChanged += SubMaterialDataEventChanged;
 
             // mainVM is assigned after the clone's handler is attached; UpdateCanExecute reads
             // mainVM, so a change event fired before this line would fail.
@@ -285,7 +285,7 @@ namespace LivetPMS.ViewModels
         /// </summary>
         /// <param name="sender">送信者</param>
         /// <param name="e">イベント引数</param>
-        private void FabricDataEventChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        private void SubMaterialDataEventChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // プロパティ変更でCanExcBlockに対して「操作ができるかどうか」を再確認
             OkCommand.RaiseCanExecuteChanged();
@@ -322,9 +322,9 @@ namespace LivetPMS.ViewModels
                     // index search below relies on both enums sharing the same values in the same
                     // order.
                     FabricMaterialListSource readEnum = (FabricMaterialListSource)Enum.ToObject(typeof(SubMaterialListSource), readEnumVal);
-                    foreach (FabricMaterialListSource EnumColor in (FabricMaterialListSource[])Enum.GetValues(typeof(SubMaterialListSource)))
+                    foreach (FabricMaterialListSource EnumType in (FabricMaterialListSource[])Enum.GetValues(typeof(SubMaterialListSource)))
                     {
-                        if (EnumColor == readEnum)
+                        if (EnumType == readEnum)
                         {
                             break;
                         }

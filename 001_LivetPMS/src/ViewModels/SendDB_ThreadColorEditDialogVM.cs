@@ -113,7 +113,7 @@ namespace LivetPMS.ViewModels
                 if (this._Origin == value)
                     return;
                 this._Origin = value;
-                // The dialog edits a clone. _Origin stays untouched until Update or Update2 copies
+                // The dialog edits a clone. _Origin stays untouched until Update or MakerUpdate copies
                 // the values back, so Cancel leaves the caller's entry unchanged.
                 this._ThreadData = (ThreadData)this._Origin.Clone();
                 RaisePropertyChanged("ThreadData");
@@ -707,13 +707,13 @@ namespace LivetPMS.ViewModels
             {
                 if (_MakerOkCommand == null)
                 {
-                    _MakerOkCommand = new ViewModelCommand(Update2, Update2CanExecute);
+                    _MakerOkCommand = new ViewModelCommand(MakerUpdate, MakerUpdateCanExecute);
                 }
                 return _MakerOkCommand;
             }
         }
 
-        public bool Update2CanExecute()
+        public bool MakerUpdateCanExecute()
         {
             if (MakerThread == null)
             {
@@ -801,7 +801,7 @@ namespace LivetPMS.ViewModels
             return true;
         }
 
-        public void Update2()
+        public void MakerUpdate()
         {
             // In edit mode the existing register code is kept. Only a new entry takes the register
             // code of the picked catalogue row.

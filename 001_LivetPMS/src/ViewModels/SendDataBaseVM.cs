@@ -135,7 +135,7 @@ namespace LivetPMS.ViewModels
         {
             if (SelectedThread == null)
                 return;
-            MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Caution, Resources.SendDataBaseVM_DialogMessage_Caution_ThreadEdit, SoundPlay.Asterisk);
+            MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Caution, Resources.SendDataBaseVM_DialogMessage_Caution_ThreadEdit, SoundPlay.Asterisk);
             // The dialog writes OK into the entry itself; Cancel leaves it untouched.
             ShowThreadDialog(SelectedThread);
             SerializeClass.Serialize(CodeSerialAndDeserial.AllMachineDatas, mainVM.MainThreadDataList);
@@ -454,7 +454,7 @@ namespace LivetPMS.ViewModels
                 NegativeButtonText = Resources.MessageBox_Button_No,
                 ColorScheme = MetroDialogColorScheme.Theme
             };
-            var result = MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DeleteChoiceItem, settings, SoundPlay.Asterisk);
+            var result = MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DeleteChoiceItem, settings, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative)
             {
                 list.Remove(item);
@@ -464,7 +464,7 @@ namespace LivetPMS.ViewModels
 
         private void ShowMessage(string message)
         {
-            MahappsAPI.ShowModalMessageExterna(ViewInstance, Resources.MessageBox_Title_Warning, message, SoundPlay.Hand);
+            MahappsAPI.ShowModalMessageExternal(ViewInstance, Resources.MessageBox_Title_Warning, message, SoundPlay.Hand);
         }
     }
 }

@@ -395,7 +395,7 @@ namespace LivetPMS.ViewModels
                         () => {
 
                             if (CertificationFunction.CheckCertification(SaltKey_V1000, AuthenticationKey1, AuthenticationKey2, AuthenticationKey3)) {
-                                MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Certification, Resources.MessageBox_Msg_CertificationOK, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
+                                MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Certification, Resources.MessageBox_Msg_CertificationOK, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
                                 try {
 
                                     Settings.Default.SettingCertification = true;
@@ -413,14 +413,14 @@ namespace LivetPMS.ViewModels
                                     SerializeClass.DeserializeCertification();
                                 }
                                 catch (System.Exception ex) {
-                                    MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Error, ex.Message, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
+                                    MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Error, ex.Message, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
                                 }
                                 // This runs even when the try block failed, so commands on the
                                 // main view re-evaluate either way.
                                 mainVM.ConfirmChangeCommand.RaiseCanExecuteChanged();
                             }
                             else {
-                                MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Certification, Resources.MessageBox_Msg_CertificationNG, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
+                                MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Certification, Resources.MessageBox_Msg_CertificationNG, MessageDialogStyle.Affirmative, null, SoundPlay.Asterisk);
                             }
                         },
                         () => {
@@ -495,7 +495,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_ChangeUserThreadName + "\r\n" + Resources.MessageBox_Msg_ChangeUserThreadName2, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_ChangeUserThreadName + "\r\n" + Resources.MessageBox_Msg_ChangeUserThreadName2, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 // This variable is the same list object, not a copy, so entries are renamed in
                 // place. Matching uses the old label, so the setting must be updated only after
@@ -530,7 +530,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_UserThread + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_UserThread + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 // The file is deleted first and the in-memory list cleared after it. Unlike the
                 // frame list, nothing is refilled.
@@ -550,7 +550,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_Frame + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_Frame + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 // The frame list is refilled from BuiltInFrameDatas.Create only. BuiltInLoad also
                 // adds Create2.
@@ -575,7 +575,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_Fabric + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_Fabric + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 SerializeClass.DeleteXmlFile((int)EnumSerializeValue.FabricData);
                 mainVM.MainFabricDataList.Clear();
@@ -594,7 +594,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_SubMaterial + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_SubMaterial + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 SerializeClass.DeleteXmlFile((int)EnumSerializeValue.SubMaterialData);
                 mainVM.MainSubMaterialDataList.Clear();
@@ -613,7 +613,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_MakerThread + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_MakerThread + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 DispatcherCollection<ThreadData> TempThreadDataListBase = new DispatcherCollection<ThreadData>(DispatcherHelper.UIDispatcher);
                 // The list from CreateMakerThreadDataBase replaces the newly constructed
@@ -653,7 +653,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_All + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_DatabaseDelete_All + "\r\n" + Resources.MessageBox_Msg_DeleteDatabase_SubMessage, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 SerializeClass.DeleteXmlFile((int)EnumSerializeValue.ThreadData);
                 mainVM.MainThreadDataList.Clear();
@@ -716,7 +716,7 @@ namespace LivetPMS.ViewModels
                 ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution
                                                                    , Resources.MessageBox_Msg_DatabaseDelete_Report, d, SoundPlay.Asterisk);
             // Both the basic report file and the timeline file are removed, and then both
             // in-memory lists are cleared.
@@ -745,7 +745,7 @@ namespace LivetPMS.ViewModels
                 AnimateHide = true, AnimateShow = true, ColorScheme = MetroDialogColorScheme.Theme
             };
 
-            var result = Models.MahappsAPI.ShowModalMessageExterna(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_ReloadBuiltin, d, SoundPlay.Asterisk);
+            var result = Models.MahappsAPI.ShowModalMessageExternal(Metro, Resources.MessageBox_Title_Caution, Resources.MessageBox_Msg_ReloadBuiltin, d, SoundPlay.Asterisk);
             if (result == MessageDialogResult.Affirmative) {
                 // Each list is cleared and refilled in memory first, then all of them are saved
                 // together at the end.

@@ -201,7 +201,7 @@ namespace LivetPMS.ViewModels
             Stitch sth = Hp1File.Read(File.ReadAllBytes(ofd.FileName));
             if (sth == null)
             {
-                MahappsAPI.ShowModalMessageExterna(mainVM.ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_OpenHp1, SoundPlay.Hand);
+                MahappsAPI.ShowModalMessageExternal(mainVM.ViewInstance, Resources.MessageBox_Title_Error, Resources.MessageBox_Msg_OpenHp1, SoundPlay.Hand);
                 return;
             }
             design = sth;
