@@ -184,19 +184,19 @@ namespace StitchExtension
                 switch (infoType)
                 {
                     case SharpShell.SharpInfoTipHandler.RequestedInfoType.Basic:
-                        bool blnDsty = false;
-                        bool blnTith = false;
+                        bool blnDstType = false;
+                        bool blnTth = false;
 
                         string szExtName = Path.GetExtension(this.SelectedItemPath);
                         if (szExtName.Equals(".DST", StringComparison.CurrentCultureIgnoreCase) ||
                             szExtName.Equals(".DSB", StringComparison.CurrentCultureIgnoreCase) ||
                             szExtName.Equals(".DSZ", StringComparison.CurrentCultureIgnoreCase))
                         {
-                            blnDsty = true;
+                            blnDstType = true;
                         }
                         else if (szExtName.Equals(".TTH", StringComparison.CurrentCultureIgnoreCase))
                         {
-                            blnTith = true;
+                            blnTth = true;
                         }
 
                         sth = new Stitch();
@@ -209,8 +209,8 @@ namespace StitchExtension
                             int nOffset = 0;
 
                             // Any other extension, .TAP included, is read from offset 0.
-                            if (blnTith) nOffset = 69632;
-                            else if (blnDsty) nOffset = 512;
+                            if (blnTth) nOffset = 69632;
+                            else if (blnDstType) nOffset = 512;
 
                             byte[] pbData = new byte[stream.Length - nOffset];
                             stream.Seek(nOffset, SeekOrigin.Begin);

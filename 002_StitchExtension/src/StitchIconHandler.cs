@@ -28,7 +28,7 @@ namespace StitchExtension
             // 「Stitch」抽象化C#クラスのインスタンスを生成
             Stitch clsStitch = new Stitch();
             int Ret = 0;
-            bool bethreadfile = false;          // 個体刺しゅうデータフラグ
+            bool bHeaderFile = false;          // 個体刺しゅうデータフラグ
             bool bSize35 = false;
 
             //拡張子に応じて、刺繍アイコン用のアイコンを選択
@@ -39,14 +39,14 @@ namespace StitchExtension
                 ext.Equals(".DSB", StringComparison.CurrentCultureIgnoreCase) ||
                 ext.Equals(".DSZ", StringComparison.CurrentCultureIgnoreCase))
             {
-                bethreadfile = true;
+                bHeaderFile = true;
             }
 
             using (var stream = new FileStream(SelectedItemPath, FileMode.Open, FileAccess.Read))
             {
                 // ヘッダをスキップする
                 int iCntPtr = 0;
-                if (bethreadfile == true)
+                if (bHeaderFile == true)
                 {
                     // 個体刺しゅうの場合、ヘッダ分のオフセットを指定
                     iCntPtr = 512;
@@ -88,7 +88,7 @@ namespace StitchExtension
                 {
                     case 1:     // TAP
                         {
-                            if (bethreadfile == true)
+                            if (bHeaderFile == true)
                             {
                                 icon_ret = Properties.Resource.StitchIcon_DST;
                             }
@@ -113,7 +113,7 @@ namespace StitchExtension
                         break;
                     case 2:     // fileformat==formatTBIN
                         {
-                            if (bethreadfile == true)
+                            if (bHeaderFile == true)
                             {
                                 icon_ret = Properties.Resource.StitchIcon_DSB;
                             }
@@ -125,7 +125,7 @@ namespace StitchExtension
                         break;
                     case 3:     // fileformat==formatTCODE
                         {
-                            if (bethreadfile == true)
+                            if (bHeaderFile == true)
                             {
                                 icon_ret = Properties.Resource.StitchIcon_DSZ;
                             }
